@@ -1,0 +1,419 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// Rocket projectile. It deals 100 damage to pedestrians and 50 to police, so most hits kill at
+/// once, and it counts helicopter hits through its trigger.
+/// </summary>
+public class RPGbulletDestroy : MonoBehaviour {
+	string girlname;
+	string MyName;
+	string policename;
+	string malecanvas;
+	string pizzacanvas;
+	string girlcanvas;
+	GameObject tempgirl;
+	GameObject tempmale;
+	GameObject temppizza;
+
+	public GameObject explosion;
+	public GameObject money;
+	public GameObject crashedhelicopter;
+
+	// Use this for initialization
+	void Start () {
+	
+		GameObject[] gofaf;
+		gofaf=GameObject.FindGameObjectsWithTag("male");
+		
+		foreach(GameObject golize in gofaf)
+		{
+			malecanvas="/MaleCharacter/"+golize.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(malecanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+		
+		GameObject[] gofafs;
+		gofafs=GameObject.FindGameObjectsWithTag("pizza");
+		
+		foreach(GameObject golizes in gofafs)
+		{
+			pizzacanvas="/MaleCharacter/"+golizes.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(pizzacanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+		
+		
+		
+		
+		GameObject[] gogirl1;
+		gogirl1=GameObject.FindGameObjectsWithTag("girl");
+		
+		foreach(GameObject goliz3 in gogirl1)
+		{
+			girlcanvas="/GirlCharacter/"+goliz3.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(girlcanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+		
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	// As with bullets, the five-second lifetime is renewed every frame.
+	Destroy (gameObject,5.0f);
+	}
+	
+	  public void OnCollisionEnter(Collision col)
+    {
+        if(col.gameObject.tag == "girl")
+        {
+        tempgirl=col.gameObject;
+         StartCoroutine("girlrun");
+            girlname="GirlCharacter/"+col.gameObject.name;
+            GameObject go2 = GameObject.Find(girlname);
+			
+			girlcanvas="/GirlCharacter/"+col.gameObject.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(girlcanvas);
+		
+			Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=true;
+			StartCoroutine(disablegirlcanvas(col.gameObject));
+			
+			GirlFightControl gfg  = go2.GetComponent<GirlFightControl>();
+			// With a kill at 3 health or less, 100 damage kills any target that had up to 103
+			// health.
+			gfg.girlTakeDamage(100.0f);
+			// InAirAnim runs before the death check, so a killed pedestrian is also launched.
+			gfg.InAirAnim();
+			
+			GameObject bg=GameObject.Find("ForSound");
+			BGSound bgg =bg.GetComponent<BGSound>();
+			bgg.GirlHitPlay();
+			
+			// The bullet is gone after 0.1 s, which cancels the 25 s run coroutine and the
+			// canvas-hiding coroutine started from this bullet.
+			Destroy(gameObject,.1f);
+			
+			if(gfg.GirlHealth <= 3.0f)
+			{
+			GameHandle.KILL_TARGET++;
+			StopCoroutine("girlanim");
+			StopCoroutine("girlrun");
+			
+				gfg.GirlHealth = 4.0f;
+				
+				
+				col.gameObject.GetComponent<Animation>().CrossFade("death");
+				
+				
+					
+						// Rocket kills leave the rigidbody and capsule collider as they are,
+						// unlike bullet kills, so the body can still move during the 5 s before
+						// removal.
+						WanderGirl ww =go2.GetComponent<WanderGirl>();
+
+
+			ww.enabled=false;
+			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+		Destroy(col.gameObject, 5.0f);
+				
+				
+			}
+
+
+        }
+        else if(col.gameObject.tag == "male")
+        {
+        	
+      	tempmale=col.gameObject;
+        StartCoroutine("malerun");
+        MyName="MaleCharacter/"+col.gameObject.name;
+        GameObject go2 = GameObject.Find(MyName);
+			
+			malecanvas="/MaleCharacter/"+col.gameObject.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(malecanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=true;
+			StartCoroutine(DisableCanas(col.gameObject));
+			
+			
+			
+			MaleFightControl gfg  = go2.GetComponent<MaleFightControl>();
+			gfg.MaleTakeDamage(100.0f);
+			gfg.InAirAnim();
+			
+			GameObject bg=GameObject.Find("ForSound");
+			BGSound bgg =bg.GetComponent<BGSound>();
+			bgg.ManHitPlay();
+			
+			Destroy(gameObject,.1f);
+			
+			if(gfg.MaleHealth <= 3.0f)
+			{
+			GameHandle.KILL_TARGET++;
+			StopCoroutine("malerun");
+				gfg.MaleHealth = 4.0f;
+				
+				
+				col.gameObject.GetComponent<Animation>().Stop();
+				col.gameObject.GetComponent<Animation>().CrossFade("death");
+				
+				
+				
+					WanderMale ww =go2.GetComponent<WanderMale>();
+
+
+			ww.enabled=false;
+			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+		Destroy(col.gameObject, 5.0f);
+			}
+			
+			
+
+
+        }
+       else if(col.gameObject.tag == "pizza")
+        {
+        temppizza=col.gameObject;
+         StartCoroutine("pizzarun");
+        MyName="MaleCharacter/"+col.gameObject.name;
+        GameObject go2 = GameObject.Find(MyName);
+			
+			pizzacanvas="/MaleCharacter/"+col.gameObject.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(pizzacanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=true;
+			StartCoroutine(disablepizzacanvas(col.gameObject));
+			
+			
+			
+			MaleFightControl gfg  = go2.GetComponent<MaleFightControl>();
+			gfg.MaleTakeDamage(100.0f);
+			gfg.InAirAnim();
+			
+			GameObject bg=GameObject.Find("ForSound");
+			BGSound bgg =bg.GetComponent<BGSound>();
+			bgg.ManHitPlay();
+			
+			Destroy(gameObject,.1f);
+			
+			if(gfg.MaleHealth <= 3.0f)
+			{
+			GameHandle.KILL_TARGET++;
+			StopCoroutine("pizzarun");
+				gfg.MaleHealth = 4.0f;
+				
+				col.gameObject.GetComponent<Animation>().CrossFade("death");
+				
+				
+				
+					WanderMale ww =go2.GetComponent<WanderMale>();
+
+
+			ww.enabled=false;
+			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+		Destroy(col.gameObject, 5.0f);
+			}
+			
+			
+
+
+        }
+         else if(col.gameObject.tag == "police")
+        {
+        policename="police/"+col.gameObject.name;
+        GameObject go2 = GameObject.Find(policename);
+			PoliceFightControl gfg  = go2.GetComponent<PoliceFightControl>();
+			
+			// Police take half the damage that pedestrians take from a rocket.
+			gfg.PoliceTakeDamage(50.0f);
+			GameObject bg=GameObject.Find("ForSound");
+			BGSound bgg =bg.GetComponent<BGSound>();
+			bgg.ManHitPlay();
+			
+			
+		
+			
+			Destroy(gameObject,.1f);
+			
+			if(gfg.policehealth <= 3.0f)
+			{
+			
+			GameHandle.KILL_TARGET++;
+			gfg.stoppunching();
+				gfg.policehealth = 4.0f;
+				
+				col.gameObject.GetComponent<Animation>().Stop();
+				col.gameObject.GetComponent<Animation>().Play("death");
+                col.gameObject.GetComponent<Rigidbody>().useGravity = false;
+				
+				      // Called after gravity is turned off, so the launch runs without gravity
+				      // pulling the body back down.
+				      gfg.InAirAnim();
+				
+							Destroy(col.gameObject, 5.0f);
+			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			 go2.GetComponent<Collider>().enabled = false;
+				
+			}
+
+
+        }
+
+		else if(col.gameObject.tag == "building" || col.gameObject.tag == "road" || col.gameObject.tag == "ENEMY")
+		{
+			Destroy (gameObject);
+		}
+        
+    }
+	
+	/// <summary>
+	/// Helicopter hits arrive through a trigger, not a collision. Nothing here destroys the rocket
+	/// on this path, so it lasts until its timer runs out.
+	/// </summary>
+	public void OnTriggerEnter(Collider col)
+	{
+		if(col.gameObject.tag == "helicopter")
+		{
+		// Helicopter.check is static, so the count is shared by all rockets and all helicopters.
+		// Hits on two different helicopters together count as two, and the second one is brought
+		// down.
+		Helicopter.check=Helicopter.check+1;
+		// The second hit brings it down: the crashed model and explosion spawn where the
+		// helicopter was, and the counter goes back to 0 for the next helicopter.
+		if(Helicopter.check==2)
+		{
+		Instantiate(crashedhelicopter, col.transform.position, Quaternion.identity);
+		// Because Destroy is deferred, col.transform is still valid for the explosion position on
+		// the next line.
+		Destroy(col.gameObject);
+		Instantiate(explosion, col.transform.position, Quaternion.identity);
+		
+		GameObject bg=GameObject.Find("ForSound");
+		BGSound bgg =bg.GetComponent<BGSound>();
+		bgg.HelicopterBlastPlay();
+		Helicopter.check=0;
+		}
+			
+		}
+	}
+	
+	
+  IEnumerator DisableCanas(GameObject tempG)
+  {
+  	yield return new WaitForSeconds(5.0f);
+  	
+  		GameObject[] gofaf1;
+		gofaf1=GameObject.FindGameObjectsWithTag("male");
+		
+		foreach(GameObject gg1 in gofaf1)
+		{
+			malecanvas="/MaleCharacter/"+gg1.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(malecanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+  }
+  
+  IEnumerator disablepizzacanvas(GameObject  tempP)
+  {
+  	yield return new WaitForSeconds(5.0f);
+  	GameObject[] gofaf1;
+		gofaf1=GameObject.FindGameObjectsWithTag("pizza");
+		
+		foreach(GameObject gg1 in gofaf1)
+		{
+			pizzacanvas="/MaleCharacter/"+gg1.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(pizzacanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+  }
+  
+  IEnumerator disablegirlcanvas(GameObject tempgirl)
+  {
+  	yield return new WaitForSeconds(5.0f);
+  	GameObject[] gofaf1;
+		gofaf1=GameObject.FindGameObjectsWithTag("girl");
+		
+		foreach(GameObject gg1 in gofaf1)
+		{
+			girlcanvas="/GirlCharacter/"+gg1.name+"/canvas";
+		
+			GameObject mgo=GameObject.Find(girlcanvas);
+		
+	
+		Canvas cvv=mgo.GetComponent<Canvas>();
+			cvv.enabled=false;
+		}
+  }
+  
+  IEnumerator girlrun()
+{
+girlname="GirlCharacter/"+tempgirl.name;
+        GameObject go2 = GameObject.Find(girlname);
+       WanderGirl wg= go2.GetComponent<WanderGirl>() as WanderGirl;
+	 tempgirl.GetComponent <Animation> ().CrossFade ("run");
+	 wg.speed=0.9f;
+	 // Rocket victims run for 25 s, compared with 20 s for bullets.
+	 yield return new WaitForSeconds(25.0f);
+        	tempgirl.GetComponent <Animation> ().CrossFade ("walk");
+	 wg.speed=0.4f;
+}  
+
+IEnumerator malerun()
+{
+MyName="MaleCharacter/"+tempmale.name;
+        GameObject go2 = GameObject.Find(MyName);
+       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+	 tempmale.GetComponent <Animation> ().CrossFade ("run");
+	 wm.speed=0.9f;
+	 yield return new WaitForSeconds(25.0f);
+        	tempmale.GetComponent <Animation> ().CrossFade ("walk");
+	 wm.speed=0.4f;
+} 
+IEnumerator pizzarun()
+{
+MyName="MaleCharacter/"+temppizza.name;
+        GameObject go2 = GameObject.Find(MyName);
+       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+	 temppizza.GetComponent <Animation> ().CrossFade ("run");
+	 wm.speed=0.9f;
+	 yield return new WaitForSeconds(25.0f);
+        	temppizza.GetComponent <Animation> ().CrossFade ("walk");
+	 wm.speed=0.4f;
+} 
+
+
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class FireTruck : VehicleDrive {
+
+	public bool AheadPlayer;
+}

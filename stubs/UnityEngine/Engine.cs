@@ -21,7 +21,7 @@ namespace UnityEngine
 
 		/// <summary>Where the event lines go: one line for each thing a player would see or hear.</summary>
 		public static Action<string> Output = Console.WriteLine;
-		public static bool QuitRequested { get; internal set; }
+		public static bool QuitRequested { get; set; }
 		public static string LoadedScene { get; private set; }
 
 		public static void Log(string line) => Output(line);
@@ -91,6 +91,12 @@ namespace UnityEngine
 			foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToList())
 				Wake(go);
 		}
+
+		/// <summary>The scene's root objects, in the order they were made.</summary>
+		public static IEnumerable<GameObject> SceneRoots() => objects.Where(g => g.transform.parent == null && !g.destroyed).ToList();
+
+		/// <summary>An object at this path as GameObject.Find takes it, inactive ones included.</summary>
+		public static GameObject FindAny(string path) => FindByPath(path, true);
 
 		internal static IEnumerable<GameObject> SceneObjects()
 		{
@@ -235,7 +241,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Calls a script's method if it has one; an exception is printed as an error line, as the engine does.</summary>
-		internal static void Call(MonoBehaviour b, string method, params object[] args)
+		public static void Call(MonoBehaviour b, string method, params object[] args)
 		{
 			MethodInfo m = FindMethod(b.GetType(), method, args.Length);
 			if (m == null)

@@ -22,7 +22,7 @@ namespace UnityEngine
 		public static bool operator ==(Object a, Object b) => IsNull(a) || IsNull(b) ? IsNull(a) && IsNull(b) : ReferenceEquals(a, b);
 		public static bool operator !=(Object a, Object b) => !(a == b);
 		public static implicit operator bool(Object o) => !IsNull(o);
-		public override bool Equals(object o) => o is Object other ? this == other : o == null && destroyed;
+		public override bool Equals(object o) => ReferenceEquals(this, o) || o == null && destroyed;
 		public override int GetHashCode() => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this);
 		public override string ToString() => name;
 
@@ -91,6 +91,8 @@ namespace UnityEngine
 
 		public Component GetComponent(Type type) => components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c));
 		public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
+		public T[] GetComponents<T>() => Live.OfType<T>().ToArray();
+		public T[] GetComponentsInChildren<T>() => transform.GetComponentsInChildren<T>();
 		internal IEnumerable<Component> Live => components.Where(c => !c.destroyed).ToList();
 
 		public void SetActive(bool value)

@@ -56,9 +56,9 @@ public class Timer : MonoBehaviour
 			minsDisplay = ((int) (timer / 60)).ToString();
 			secsDisplay = ((int) timer).ToString();
 		
-			// This compares the leftover seconds with 10. Because the test is > 10, exactly 10
-			// seconds is printed as "010".
-			if( timer- int.Parse (minsDisplay) * 60 > 10)
+			// This compares the leftover seconds with 10. Ten or more prints as is, so exactly 10
+			// seconds shows as "10".
+			if( timer- int.Parse (minsDisplay) * 60 >= 10)
 			{
 			    secsDisplay = ((int) timer-int.Parse (minsDisplay) * 60).ToString();
 			}

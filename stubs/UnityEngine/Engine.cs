@@ -18,6 +18,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static string pendingLoad;
+		static double now;
 
 		/// <summary>Where the event lines go: one line for each thing a player would see or hear.</summary>
 		public static Action<string> Output = Console.WriteLine;
@@ -45,6 +46,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			Time.time = 0;
+			now = 0;
 			Time.frameCount = 0;
 			Input.Clear();
 			Application.online = true;
@@ -150,7 +152,8 @@ namespace UnityEngine
 		{
 			Time.frameCount++;
 			Time.deltaTime = dt * Time.timeScale;
-			Time.time += Time.deltaTime;
+			now += (double)dt * Time.timeScale;
+			Time.time = (float)now;
 			Input.BeginFrame();
 			for (List<MonoBehaviour> fresh; (fresh = Behaviours().Where(b => b.awoken && !b.started && b.isActiveAndEnabled).ToList()).Count > 0;)
 				foreach (MonoBehaviour b in fresh)
@@ -162,10 +165,10 @@ namespace UnityEngine
 				if (!b.destroyed && b.isActiveAndEnabled)
 					Call(b, "Update");
 			foreach (Coroutine co in coroutines.ToList())
-				if (!co.finished && (co.request != null ? co.request.isDone : co.resumeFrame <= Time.frameCount && co.resumeAt <= Time.time + 1e-6))
+				if (!co.finished && (co.request != null ? co.request.isDone : co.resumeFrame <= Time.frameCount && co.resumeAt <= now + 1e-6))
 					Step(co);
 			coroutines.RemoveAll(c => c.finished);
-			foreach (var inv in invokes.Where(i => i.due <= Time.time + 1e-6).ToList())
+			foreach (var inv in invokes.Where(i => i.due <= now + 1e-6).ToList())
 			{
 				invokes.Remove(inv);
 				if (inv.owner)
@@ -181,7 +184,7 @@ namespace UnityEngine
 		/// <summary>What the engine does at the end of a frame: due destroys, then a pending scene load.</summary>
 		public static void EndOfFrame()
 		{
-			foreach (var d in destroys.Where(d => d.Value <= Time.time + 1e-6).ToList())
+			foreach (var d in destroys.Where(d => d.Value <= now + 1e-6).ToList())
 			{
 				destroys.Remove(d.Key);
 				DestroyNow(d.Key);
@@ -196,7 +199,7 @@ namespace UnityEngine
 		{
 			if (!obj)
 				return;
-			double due = Time.time + t;
+			double due = now + t;
 			if (!destroys.TryGetValue(obj, out double was) || due < was)
 				destroys[obj] = due;
 		}
@@ -302,7 +305,7 @@ namespace UnityEngine
 			object current = co.routine.Current;
 			co.request = current as WWW;
 			co.resumeFrame = Time.frameCount + 1;
-			co.resumeAt = current is WaitForSeconds w ? Time.time + w.seconds : 0;
+			co.resumeAt = current is WaitForSeconds w ? now + w.seconds : 0;
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner, string methodName)
@@ -312,7 +315,7 @@ namespace UnityEngine
 					co.finished = true;
 		}
 
-		internal static void Invoke(MonoBehaviour owner, string method, float time) { invokes.Add((owner, method, Time.time + time)); }
+		internal static void Invoke(MonoBehaviour owner, string method, float time) { invokes.Add((owner, method, now + time)); }
 
 		/// <summary>
 		/// Copies a whole hierarchy with its components and their fields, pointing references inside

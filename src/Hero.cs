@@ -769,6 +769,7 @@ public class Hero : MonoBehaviour {
         // player was last standing next to. When that is 0 (no vehicle nearby), no branch runs.
         // The hero is still hidden and the driving buttons are still shown.
         int currectcarid = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
+        MapHandle.MeDrive = currectcarid != 0;
         if (currectcarid == 1)
         {
             GameObject ourcar = GameObject.Find("FIRE_TRUCK_1");
@@ -930,11 +931,6 @@ public class Hero : MonoBehaviour {
         {
 			BikeHero.SetActive(false);
 			SpotBikehero.SetActive(false);
-            // The coroutine starts before this.gameObject.SetActive(true) further down. That works
-            // only because this handler is called while the hero is inactive and the component can
-            // still start it. If the order is changed, the wait may be cut short when the hero is
-            // deactivated again.
-            StartCoroutine(WaitForReset());
 
             GameObject ourVehicle = GameObject.Find("FIRE_TRUCK_1");
             // Retagging from PlayerCar back to ENEMY hands the vehicle back to whatever code
@@ -946,118 +942,111 @@ public class Hero : MonoBehaviour {
             transform.position = new Vector3(ourVehicle.transform.position.x, -6.8303f, ourVehicle.transform.position.z + 2.0f);
             transform.rotation = ourVehicle.transform.rotation;
             this.gameObject.SetActive(true);
+            // Started once the hero is active again: the engine starts no coroutine on an inactive
+            // object, and this handler runs while the hero is hidden.
+            StartCoroutine(WaitForReset());
             FireTruck mycar = ourVehicle.GetComponent<FireTruck>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if(currectcarid == 2)
         {
-            StartCoroutine(WaitForReset2());
-
             GameObject ourcar = GameObject.Find("Car_Yellow_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset2());
             CarYellow mycar = ourcar.GetComponent<CarYellow>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 3)
         {
-            StartCoroutine(WaitForReset3());
-
             GameObject ourcar = GameObject.Find("AMBULANCE_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset3());
             AmbulanceCar mycar = ourcar.GetComponent<AmbulanceCar>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 4)
         {
-            StartCoroutine(WaitForReset4());
-
             GameObject ourcar = GameObject.Find("POLICE_CAR_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset4());
             PoliceCar mycar = ourcar.GetComponent<PoliceCar>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 5)
         {
-            StartCoroutine(WaitForReset5());
-
             GameObject ourcar = GameObject.Find("Taxi_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset5());
             Taxi mycar = ourcar.GetComponent<Taxi>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 6)
         {
-            StartCoroutine(WaitForReset6());
-
             GameObject ourcar = GameObject.Find("Car_Blue_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset6());
             CarBlue mycar = ourcar.GetComponent<CarBlue>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 7)
         {
-            StartCoroutine(WaitForReset7());
-
             GameObject ourcar = GameObject.Find("Car_Green_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset7());
             CarGreen mycar = ourcar.GetComponent<CarGreen>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 8)
         {
-            StartCoroutine(WaitForReset8());
-
             GameObject ourcar = GameObject.Find("SchoolBus_1");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset8());
             Bus mycar = ourcar.GetComponent<Bus>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 9)
         {
-            StartCoroutine(WaitForReset9());
-
             GameObject ourcar = GameObject.Find("Tank");
             ourcar.tag = "ENEMY";
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset9());
             TankDrive mycar = ourcar.GetComponent<TankDrive>();
             mycar.IsDriveUser = false;
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 10)
         {
-            StartCoroutine(WaitForReset10());
-
             GameObject ourcar = GameObject.Find("Bike");
             ourcar.tag = "ENEMY";
             BikeDrive mycar = ourcar.GetComponent<BikeDrive>();
@@ -1065,12 +1054,11 @@ public class Hero : MonoBehaviour {
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset10());
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 11)
         {
-            StartCoroutine(WaitForReset11());
-
             GameObject ourcar = GameObject.Find("Spot_Bike_1");
             ourcar.tag = "ENEMY";
             SpotBike mycar = ourcar.GetComponent<SpotBike>();
@@ -1078,6 +1066,7 @@ public class Hero : MonoBehaviour {
             transform.position = new Vector3(ourcar.transform.position.x, -6.8303f, ourcar.transform.position.z + 2.0f);
             transform.rotation = ourcar.transform.rotation;
             this.gameObject.SetActive(true);
+            StartCoroutine(WaitForReset11());
             MapHandle.MeDrive = false;
         }
         else if (currectcarid == 12)

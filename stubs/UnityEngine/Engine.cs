@@ -23,7 +23,6 @@ namespace UnityEngine
 		/// <summary>Where the event lines go: one line for each thing a player would see or hear.</summary>
 		public static Action<string> Output = Console.WriteLine;
 		public static bool QuitRequested { get; set; }
-		public static string LoadedScene { get; private set; }
 
 		public static void Log(string line) => Output(line);
 		public static void Error(string message) => Output("error: " + message);
@@ -40,7 +39,6 @@ namespace UnityEngine
 			scenes.Clear();
 			prefabs.Clear();
 			pendingLoad = null;
-			LoadedScene = null;
 			QuitRequested = false;
 			PlayerPrefs.values.Clear();
 			Time.timeScale = 1;
@@ -85,12 +83,11 @@ namespace UnityEngine
 		public static void Load(string name)
 		{
 			pendingLoad = null;
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null && !g.kept).ToList())
+			foreach (GameObject go in SceneRoots().Where(g => !g.kept))
 				DestroyNow(go);
-			LoadedScene = name;
 			Log("scene: " + name);
 			scenes[name]();
-			foreach (GameObject go in objects.Where(g => g.transform.parent == null).ToList())
+			foreach (GameObject go in SceneRoots())
 				Wake(go);
 		}
 
@@ -102,7 +99,7 @@ namespace UnityEngine
 
 		internal static IEnumerable<GameObject> SceneObjects()
 		{
-			foreach (GameObject root in objects.Where(g => g.transform.parent == null && !g.destroyed).ToList())
+			foreach (GameObject root in SceneRoots())
 				foreach (Transform t in root.transform.SelfAndDescendants())
 					yield return t.gameObject;
 		}

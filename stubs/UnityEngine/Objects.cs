@@ -40,7 +40,6 @@ namespace UnityEngine
 
 		public static Object Instantiate(Object original) => Engine.Clone(original, null, null);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Engine.Clone(original, position, rotation);
-		public static T Instantiate<T>(T original) where T : Object => (T)Engine.Clone(original, null, null);
 	}
 
 	public sealed class GameObject : Object
@@ -194,8 +193,6 @@ namespace UnityEngine
 		}
 
 		public Transform root => parentTransform == null ? this : parentTransform.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int i) => children[i];
 
 		public Vector3 position
 		{

@@ -17,7 +17,6 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position, deltaPosition;
 		public TouchPhase phase;
 	}
@@ -122,8 +121,7 @@ namespace UnityEngine
 	{
 		readonly int frame = Time.frameCount;
 		readonly bool reached = Application.online;
-		public string url;
-		public WWW(string url) { this.url = url; }
+		public WWW(string url) { }
 		public bool isDone => Time.frameCount > frame;
 		public string error => isDone && !reached ? "Cannot resolve destination host" : null;
 	}

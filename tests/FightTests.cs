@@ -6,11 +6,10 @@ using Xunit;
 public class FightTests
 {
 	const string Foot = "MainPlayer/Bind_Hips/Bind_RightUpLeg/Bind_RightLeg/Bind_RightFoot";
-	const string Arm = "/Bind_Hips/Bind_Spine/Bind_Spine1/Bind_Spine2/Bind_";
-	static string Hand(string root, string side) => root + Arm + side + "Shoulder/Bind_" + side + "Arm/Bind_" + side + "ForeArm/Bind_" + side + "Hand";
+	static string Hand(string root, string side) => Session.Hand(root, side);
 	static bool Armed(Session s, string path) => s.Get<Collider>(path).enabled;
 
-	static Session Stage(int level = 1, params string[] more) => new Session(new[] { "pref GRAND_LEVEL " + level, "load Main" }.Concat(more).ToArray());
+	static Session Stage(int level = 1, params string[] more) => Session.Stage(level, more);
 
 	[Fact]
 	public void MeleeButtons_KickAndPunchArmTheLimbsForTheirTime()

@@ -5,9 +5,8 @@ using Xunit;
 
 public class StreetTests
 {
-	const string Arm = "/Bind_Hips/Bind_Spine/Bind_Spine1/Bind_Spine2/Bind_";
-	static string Hand(string root, string side) => root + Arm + side + "Shoulder/Bind_" + side + "Arm/Bind_" + side + "ForeArm/Bind_" + side + "Hand";
-	static Session Stage(params string[] more) => new Session(new[] { "pref GRAND_LEVEL 1", "load Main" }.Concat(more).ToArray());
+	static string Hand(string root, string side) => Session.Hand(root, side);
+	static Session Stage(params string[] more) => Session.Stage(1, more);
 	static Vector3 Pos(Session s, string path) => s.Obj(path).transform.position;
 
 	[Fact]

@@ -49,8 +49,8 @@ public static class Scenes
 	{
 		GameObject menu = Obj("Menu");
 		RectTransform size = Rect(menu, 1280, 720);
-		menu.AddComponent<SplashHandle>();
 		menu.AddComponent<ChooseLevel>();
+		menu.AddComponent<SplashHandle>();
 		GameObject background = Obj("Background", menu);
 		Rect(background, 0, 0);
 		background.AddComponent<BGScale>().parentsize = size;
@@ -86,7 +86,9 @@ public static class Scenes
 		player.AddComponent<CharacterController>();
 		player.AddComponent<Rigidbody>();
 		Hero hero = player.AddComponent<Hero>();
-		player.AddComponent<PlayerDamage>().health = 100;
+		PlayerDamage damage = player.AddComponent<PlayerDamage>();
+		damage.health = 100;
+		damage.HealthCanvas = Hidden(player, "HealthCanvas");
 		PlayerAnimationControl moves = player.AddComponent<PlayerAnimationControl>();
 		moves.kickanimations = new[] { "kick", "side_kick" };
 		moves.punchKicks = new[] { "punch", "cross_punch" };
@@ -108,10 +110,12 @@ public static class Scenes
 		GameObject map = Obj("MapCamera");
 		MapHandle mapHandle = map.AddComponent<MapHandle>();
 		mapHandle.ArowObject = Enumerable.Range(0, 14).Select(i => Obj("Arow" + i, map)).ToArray();
-		mapHandle.parentsize = Rect(Obj("parentsize", map), 1280, 720);
+		mapHandle.parentsize = Rect(Obj("parentsize", map), 186, 176);
 		GameHandle game = Obj("GameHandle").AddComponent<GameHandle>();
 		game.starT = Enumerable.Range(1, 3).Select(i => Obj("starT" + i, game.gameObject).AddComponent<RawImage>()).ToArray();
-		Obj("Timer").AddComponent<Timer>();
+		Timer timer = Obj("Timer").AddComponent<Timer>();
+		timer.timesUpCanvas = Hidden(timer.gameObject, "timesUpCanvas");
+		timer.internetcanvas = Hidden(timer.gameObject, "internetcanvas");
 		Obj("UI").AddComponent<AnimButton>();
 		GameObject joystick = Obj("Joystick");
 		joystick.AddComponent<CNAbstractController>();
@@ -123,11 +127,11 @@ public static class Scenes
 		for (int i = 0; i < Vehicles.Length; i++)
 		{
 			GameObject vehicle = Obj(Vehicles[i], null, "ENEMY");
-			vehicle.transform.position = new Vector3(-60 + 10 * i, -7.001f, 60);
 			vehicle.AddComponent<Rigidbody>();
 			vehicle.AddComponent<BoxCollider>();
 			Obj("trigger", vehicle).AddComponent<BoxCollider>().isTrigger = true;
 			Obj("body", vehicle, "ENEMY").AddComponent<BoxCollider>();
+			vehicle.transform.position = new Vector3(-60 + 10 * i, -7.001f, 60);
 			if (i >= 11)
 				vehicle.AddComponent<RCCCarControllerV2>();
 			vehicle.AddComponent(vehicleScripts[i]);
@@ -264,6 +268,14 @@ public static class Scenes
 		RectTransform rect = go.GetComponent<RectTransform>() ?? go.AddComponent<RectTransform>();
 		rect.sizeDelta = new Vector2(width, height);
 		return rect;
+	}
+
+	/// <summary>A prompt that its script shows on an event: a child canvas that begins hidden.</summary>
+	static Canvas Hidden(GameObject owner, string name)
+	{
+		Canvas canvas = Obj(name, owner).AddComponent<Canvas>();
+		canvas.enabled = false;
+		return canvas;
 	}
 
 	/// <summary>The object at this path under root, made where missing, with a collider.</summary>

@@ -171,7 +171,7 @@ public class GettingAboutTests
 		Assert.True(s.Get<Camera>("Main Camera/NormalCam").enabled);
 		Assert.Equal(taxi.position.x, s.Obj("MapCamera").transform.position.x, 3);
 		Assert.Equal(90f, s.Obj("MapCamera").transform.eulerAngles.x, 1);
-		Assert.Equal(new Rect(0.835f, 0.73f, 1280 * 0.155f / 186, 720 * 0.25f / 176).ToString(), s.Get<Camera>("MapCamera/MapCam").rect.ToString());
+		Assert.Equal(new Rect(0.835f, 0.73f, 0.155f, 0.25f).ToString(), s.Get<Camera>("MapCamera/MapCam").rect.ToString());
 		Assert.Equal(new[] { 5 }, Enumerable.Range(0, 14).Where(i => s.Obj("MapCamera/Arow" + i).activeSelf));
 		Assert.Equal(taxi.position, Pos(s, "ForSound"));
 		s.Run("press MainPlayer Hero.HeroTakeClick", "frames 300");

@@ -50,6 +50,8 @@ public class MenuTests
 		Assert.Single(s.Lines, l => l.StartsWith("notification: ") && l.EndsWith("every 259200 s"));
 		Assert.Equal(1, s.Pref("CityTruck_Sound"));
 		Assert.Equal(1, s.Pref("CityTruck_Music"));
+		Assert.True(On<RawImage>(s, "Menu/M_on_img"));
+		Assert.True(s.Get<AudioSource>("ForSound/BackGroundSound").isPlaying);
 		Assert.Equal(new[] { "ads: ShowBannerAdsTop", "ads: HideBannerAds" }, s.Lines.Where(l => l.StartsWith("ads:")));
 		s.Run("pref CityTruck_Sound 0");
 		Assert.DoesNotContain(s.Run("load Splash"), l => l.StartsWith("notification"));

@@ -1,4 +1,5 @@
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class StartTests
@@ -10,6 +11,8 @@ public class StartTests
 		Assert.Equal(new[] { "Splash", "ChooseLevel", "WeaponStore", "Loading", "Main", "Main" }, s.Lines.Where(l => l.StartsWith("scene: ")).Select(l => l.Substring(7)));
 		Assert.Empty(s.Errors);
 		Assert.NotNull(s.Obj("GirlCharacter/girl"));
+		Assert.DoesNotContain(new[] { "Timer/timesUpCanvas", "Timer/internetcanvas", "MainPlayer/HealthCanvas" }, p => s.Get<Canvas>(p).enabled);
+		Assert.All(new[] { "FIRE_TRUCK_1/trigger", "Car_Yellow_1/body" }, p => Assert.Equal(Vector3.zero, s.Obj(p).transform.localPosition));
 	}
 
 	[Fact]

@@ -67,7 +67,7 @@ public class GirlFightControl : MonoBehaviour {
 			if(GirlHealth <= 0)
 			{		
 				
-				StopCoroutine("girlanim");			
+				StopCoroutine("girlDeath");			
 				GetComponent<Animation> ().Play("death");
 				GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 				GetComponent<Rigidbody>().useGravity = false;

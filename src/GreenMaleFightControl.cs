@@ -31,10 +31,10 @@ public class GreenMaleFightControl : MonoBehaviour {
 	{
         if(col.gameObject.tag == "Player")//Player
 		{
-			// The int overload excludes the upper bound, so ratio runs 1-9. "> 9" can never hit,
-			// and DelayPunch1 starts only on 8.
+			// The int overload excludes the upper bound, so ratio runs 1-9: DelayPunch starts on 9
+			// and DelayPunch1 on 8.
 			ratio = Random.Range(1,10);	
-			if(ratio > 9)
+			if(ratio == 9)
 			{
 				StartCoroutine("DelayPunch");
 			}

@@ -10,8 +10,7 @@ public class PlayerAnimationControl : MonoBehaviour {
 	public string[] kickanimations,punchKicks;
 	public GameObject pistol,shotgun,ak47,machinegun,RPG;
 	/// <summary>
-	/// Static flags are shared by all instances; Start resets only kick1 and punch1, so jump1 and
-	/// rolling1 carry over a scene reload.
+	/// Static flags are shared by all instances; Start resets all four for a new scene.
 	/// </summary>
 	public static bool kick1 = false,punch1 = false, jump1 = false,rolling1 = false;
 	public Canvas PauseCanvas,levelcmpltcanvas;
@@ -22,6 +21,8 @@ public class PlayerAnimationControl : MonoBehaviour {
 		levelcmpltcanvas.enabled = false;
 		kick1 = false;
 		punch1 = false;
+		jump1 = false;
+		rolling1 = false;
 		Paisa.text=""+PlayerPrefs.GetInt("Total_Money");
 		// All limb hit colliders start disabled and are armed only during the matching attack
 		// window.

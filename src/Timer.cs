@@ -72,14 +72,14 @@ public class Timer : MonoBehaviour
 		
 		temp.text = minsDisplay + ":" + secsDisplay;
 		
-		// The run ends once one second or less remains. Setting the timer to 2 stops this branch
-		// from firing again in the next frame, and timeScale 0 freezes play.
+		// Time is up once one second or less remains: the time-up offer shows. Setting the timer to
+		// 2 stops this branch from firing again in the next frame, and timeScale 0 freezes play.
 		if (timer <= 1)
 		{
 			timer = 2;
 			Time.timeScale = 0;
 			PauseBT.GetComponent<Button>().interactable = false;
-			youlosscanvas.enabled = true;
+			timesUpCanvas.enabled = true;
 			
 			GameObject GAB = GameObject.Find("Ads"); 
 			GoogleMobileAdsDemoScript GMA = GAB.GetComponent<GoogleMobileAdsDemoScript>(); 

@@ -47,7 +47,8 @@ public class FightTests
 		s.Run("press MainPlayer PlayerAnimationControl.PlayBT");
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(s.Get<Canvas>("MainPlayer/PauseCanvas").enabled);
-		Assert.Contains("scene: Main", s.Run("press MainPlayer PlayerAnimationControl.RetryBT"));
+		Assert.Contains("scene: Main", s.Run("press MainPlayer PlayerAnimationControl.JumpBT", "press MainPlayer PlayerAnimationControl.RetryBT"));
+		Assert.Contains("anim: MainPlayer play jump", s.Run("frames 50", "press MainPlayer PlayerAnimationControl.JumpBT"));
 		var home = s.Run("frames 1", "press MainPlayer PlayerAnimationControl.HomeBT");
 		Assert.True(home.IndexOf("ads: ShowIntersialGoogle") < home.IndexOf("scene: Splash"));
 	}
@@ -157,6 +158,7 @@ public class FightTests
 	{
 		var s = Armed("4", "RPG_PURCHASE", "RPG_AMO", 30);
 		Vector3 at = s.Obj("HeliCopter_1").transform.position;
+		s.Run("press MainPlayer FireBullet.bulletfire", "touch Rocket(Clone) HeliCopter_1", "press MainPlayer PlayerAnimationControl.RetryBT", "frames 1");
 		s.Run("press MainPlayer FireBullet.bulletfire", "touch Rocket(Clone) HeliCopter_1");
 		Assert.NotNull(s.Obj("HeliCopter_1"));
 		s.Run("frames 110", "press MainPlayer FireBullet.bulletfire");

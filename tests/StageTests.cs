@@ -140,7 +140,7 @@ public class StageTests
 		var s = new Session("pref GRAND_LEVEL 2", "load Main");
 		Timer.timer = 1.01f;
 		Assert.Equal(new[] { "ads: ShowIntersialGoogle" }, s.Run("frames 5"));
-		Assert.True(s.Get<Canvas>("Timer/youlosscanvas").enabled);
+		Assert.True(s.Get<Canvas>("Timer/timesUpCanvas").enabled);
 		Assert.False(s.Get<Button>("Timer/PauseBT").interactable);
 		Assert.Equal(0, Time.timeScale);
 		s.Run("press Timer Timer.TimeFull");
@@ -150,6 +150,7 @@ public class StageTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.Equal(240f, Timer.timer, 1);
 		Assert.False(s.Get<Canvas>("Timer/timesUpCanvas").enabled);
+		Assert.False(s.Get<Canvas>("Timer/youlosscanvas").enabled);
 		Assert.True(s.Get<Button>("Timer/PauseBT").interactable);
 		s.Run("frames 200");
 		Assert.True(s.Get<Button>("Timer/TimeYesBT").interactable);
@@ -165,7 +166,6 @@ public class StageTests
 		Assert.True(s.Get<Canvas>("Timer/timesUpCanvas").enabled);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(2f, Timer.timer);
-		s.Get<Canvas>("Timer/youlosscanvas").enabled = false;
 		Assert.Contains("ads: ShowIntersialGoogle", s.Run("press Timer Timer.NoBT"));
 		Assert.True(s.Get<Canvas>("Timer/youlosscanvas").enabled);
 		Assert.Single(s.Run("press Timer Timer.RateUsBT"), l => l.StartsWith("url: "));

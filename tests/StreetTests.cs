@@ -44,6 +44,9 @@ public class StreetTests
 		Assert.True(s.Get<WanderMale>(male).enabled);
 		Assert.False(s.Get<Canvas>(male + "/canvas").enabled);
 		Assert.DoesNotContain("anim: MaleCharacter/male1 play punching", s.Run("frames 50"));
+		s = Stage("seed 8", "touch " + male + " MainPlayer", "touch " + male + " MainPlayer stay");
+		Assert.Equal(9, s.Get<GreenMaleFightControl>(male).ratio);
+		Assert.Contains("anim: MaleCharacter/male1 play punching", s.Run("frames 151"));
 	}
 
 	[Fact]
@@ -100,6 +103,10 @@ public class StreetTests
 		Assert.Equal(1, GameHandle.KILL_TARGET);
 		s.Run("hit GirlCharacter/girl Car_Yellow_1");
 		Assert.Equal(90, s.Get<GirlFightControl>("GirlCharacter/girl").GirlHealth);
+		s = Driving();
+		s.Get<GirlFightControl>("GirlCharacter/girl").GirlHealth = 10;
+		s.Run("hit GirlCharacter/girl Car_Yellow_1");
+		Assert.DoesNotContain("anim: GirlCharacter/girl crossfade run", s.Run("frames 200"));
 	}
 
 	[Fact]

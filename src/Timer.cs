@@ -3,7 +3,7 @@ using System.Collections;
 using UnityEngine.UI;
 
 /// <summary>
-/// Level countdown. It shows m:ss, ends the run at one second, and refills time after a successful
+/// Level countdown. It shows m:ss, offers more time at one second, and refills time after a successful
 /// connection check.
 /// </summary>
 public class Timer : MonoBehaviour

@@ -66,7 +66,8 @@ public class GameHost
 					Engine.Frame(dt);
 				break;
 			case "press":
-				Press(Path(line, 1, 1), a[a.Length - 1]);
+				object[] args = a.Length > 3 && int.TryParse(a[a.Length - 1], out int number) ? new object[] { number } : new object[0];
+				Press(Path(line, 1, 1 + args.Length), a[a.Length - 1 - args.Length], args);
 				break;
 			case "hit":
 			case "touch":
@@ -123,20 +124,20 @@ public class GameHost
 		return go;
 	}
 
-	void Press(string path, string target)
+	void Press(string path, string target, object[] args)
 	{
 		GameObject go = Object(path, false);
 		if (go == null)
 			return;
 		string[] parts = target.Split('.');
 		MonoBehaviour script = go.GetComponents<MonoBehaviour>().FirstOrDefault(b => b.GetType().Name == parts[0]);
-		MethodInfo method = script?.GetType().GetMethod(parts.Length > 1 ? parts[1] : "", Type.EmptyTypes);
+		MethodInfo method = script?.GetType().GetMethod(parts.Length > 1 ? parts[1] : "", args.Select(arg => arg.GetType()).ToArray());
 		if (method == null || !method.IsPublic)
 		{
 			Engine.Error("no button " + target + " on " + path);
 			return;
 		}
-		Engine.Call(script, method.Name);
+		Engine.Call(script, method.Name, args);
 		Engine.EndOfFrame();
 	}
 

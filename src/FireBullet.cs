@@ -195,6 +195,14 @@ public class FireBullet : MonoBehaviour {
 		StopCoroutine("MGFire");
 	}
 
+	/// <summary>
+	/// A weapon button: saves its number under "gun" for bulletfire.
+	/// </summary>
+	public void ChangeGun(int gun)
+	{
+		PlayerPrefs.SetInt("gun",gun);
+	}
+
 	void BuletFire()
 	{
 		

@@ -125,6 +125,19 @@ public class FightTests
 		Assert.NotNull(s.Obj("Rocket(Clone)"));
 	}
 
+	[Fact]
+	public void Weapons_TheWeaponButtonsChooseWhatFireFires_OnlyBoughtOnes()
+	{
+		var s = new Session("pref Total_Money 20000", "load WeaponStore", "press Store ShopManager.ShotGunClick", "press Store ShopManager.YesBT",
+			"press Store ShopManager.RocketLauncherClick", "press Store ShopManager.YesBT", "press Store ShopManager.ShotGunAmo", "press Store ShopManager.RPGAmo",
+			"pref GRAND_LEVEL 1", "load Main", "press MainPlayer FireBullet.ChangeGun 1");
+		Assert.Contains("sound: ForSound/ShotgunSound", s.Run("press MainPlayer FireBullet.bulletfire"));
+		Assert.Equal(14, s.Pref("SHOTGUN_AMO"));
+		s.Run("frames 200", "press MainPlayer FireBullet.ChangeGun 4", "press MainPlayer FireBullet.bulletfire");
+		Assert.NotNull(s.Obj("Rocket(Clone)"));
+		Assert.Empty(s.Run("frames 200", "press MainPlayer FireBullet.ChangeGun 2", "press MainPlayer FireBullet.bulletfire"));
+	}
+
 	static Session Armed(string weapon, string purchase, string ammo, int level = 1) =>
 		Stage(level, "pref gun " + weapon, "pref " + purchase + " 1", "pref " + ammo + " 9");
 

@@ -89,7 +89,7 @@ public class GameHandle : MonoBehaviour {
 
 						// Every branch below follows the same steps and differs only in its two
 						// star thresholds and its coin reward. A change to the completion sequence
-						// must be copied into all 29 branches. Stage 1 has a 300 s limit.
+						// must be copied into all 30 branches. Stage 1 has a 300 s limit.
 						if(levelValue == 1){
 								// Reset first, so the outer equality fails from the next frame on
 								// and the rewards are not paid again every frame.
@@ -133,8 +133,9 @@ public class GameHandle : MonoBehaviour {
 						// screen appears after a 2 s wait, but the coins below are paid
 						// immediately.
 						StartCoroutine ("DelayInLevelCmpltCanvas");
-						// Stage 1 pays 200 coins. From stage 1 to 29 the reward is 100 × (stage +
-						// 1), except stage 20, which pays 2000, the same as stage 19.
+						// Stage 1 pays 200 coins. From stage 1 to 19 the reward is 100 × (stage +
+						// 1); from stage 20 to 30 it is 100 × stage, so stage 20 pays 2000, the
+						// same as stage 19.
 						PlayerPrefs.SetInt("Total_Money",PlayerPrefs.GetInt("Total_Money")+200);
 						// Written now to the still-hidden canvas, so the new total is already
 						// shown when the canvas appears.
@@ -921,6 +922,34 @@ public class GameHandle : MonoBehaviour {
 						StartCoroutine ("DelayInLevelCmpltCanvas");
 						// Stage 29 pays 2900 coins.
 						PlayerPrefs.SetInt("Total_Money",PlayerPrefs.GetInt("Total_Money")+2900);
+						levelcmpltpaisa.text = "" + PlayerPrefs.GetInt("Total_Money");
+						}else if(levelValue == 30){
+								LevelTarget = 0;
+								levelUpValueSet();
+								int levelnum = PlayerPrefs.GetInt("GRAND_LEVEL");
+								string levelValuestr = "" + levelnum;
+								// Stage 30 has a 600 s limit. 510 s or more left (within 90 s)
+								// earns 3 stars, 330 s or more (within 270 s) earns 2, otherwise
+								// 1.
+								if(Timer.timer >= 510 ){
+										PlayerPrefs.SetInt("StarScore"+levelValuestr,3);
+										int star = PlayerPrefs.GetInt("StarScore"+levelValuestr);
+										for(int i=0;i<star;i++)
+											starT[i].texture = this.star;
+								}else if(Timer.timer >= 330 ){
+										PlayerPrefs.SetInt("StarScore" + levelValuestr,2);
+										int star = PlayerPrefs.GetInt("StarScore"+levelValuestr);
+										for(int j=0;j<star;j++)
+											starT[j].texture = this.star;
+								}else{
+										PlayerPrefs.SetInt("StarScore"+levelValuestr,1);
+										int star = PlayerPrefs.GetInt("StarScore"+levelValuestr);
+										for (int k=0;k<star;k++)
+											starT[k].texture = this.star;
+								}
+						StartCoroutine ("DelayInLevelCmpltCanvas");
+						// Stage 30 pays 3000 coins.
+						PlayerPrefs.SetInt("Total_Money",PlayerPrefs.GetInt("Total_Money")+3000);
 						levelcmpltpaisa.text = "" + PlayerPrefs.GetInt("Total_Money");
 						}
 		}

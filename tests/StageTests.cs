@@ -82,6 +82,7 @@ public class StageTests
 	[InlineData(1, 149.9f, 1)]
 	[InlineData(29, 450f, 3)]
 	[InlineData(29, 269.9f, 1)]
+	[InlineData(30, 510f, 3)]
 	public void Completion_StarsFollowTheTimeLeft(int level, float timeLeft, int stars)
 	{
 		var s = Finish(level, timeLeft, 1);
@@ -99,6 +100,8 @@ public class StageTests
 		Assert.Equal(5, s.Pref("unlockLevel"));
 		s = Finish(20, 10, 20);
 		Assert.Equal(2000, s.Pref("Total_Money"));
+		s = Finish(30, 10, 30);
+		Assert.Equal(3000, s.Pref("Total_Money"));
 	}
 
 	[Fact]

@@ -85,12 +85,13 @@ string girlname;
 	
 	  public void OnCollisionEnter(Collision col)
     {
-        if(col.gameObject.tag == "girl")
+        // A body that a kill left at 4 health takes no more hits: its kill is counted already.
+        if(col.gameObject.tag == "girl" && col.gameObject.GetComponent<GirlFightControl>().GirlHealth > 4.0f)
         {
         tempgirl=col.gameObject;
-                      // The string form of StartCoroutine is used so that StopCoroutine("girlrun")
-                      // can cancel the run when the girl dies.
-                      StartCoroutine("girlrun");
+                      // The run and the canvas timer below run on the girl, not on this bullet, so
+                      // they outlive the bullet; her death stops the run.
+                      col.gameObject.GetComponent<WanderGirl>().StartCoroutine(girlrun());
             girlname="GirlCharacter/"+col.gameObject.name;
             GameObject go2 = GameObject.Find(girlname);
 			
@@ -101,10 +102,7 @@ string girlname;
 		
 			Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			// The coroutine runs on this bullet, which is destroyed 0.5 s later. That ends the
-			// coroutine before its 5 s wait is over, so the canvas is actually hidden by a later
-			// bullet's Start.
-			StartCoroutine(disablegirlcanvas(col.gameObject));
+			go2.GetComponent<GirlFightControl>().StartCoroutine(disablegirlcanvas(col.gameObject));
 			
 			GirlFightControl gfg  = go2.GetComponent<GirlFightControl>();
 			gfg.girlTakeDamage(5.0f);
@@ -114,13 +112,13 @@ string girlname;
 			
 			Destroy(gameObject,.5f);
 			
-			// Death threshold is 3 health or less. Health is then set to 4, above the threshold,
-			// so a second hit in the same frame cannot count the kill twice.
+			// Death threshold is 3 health or less. Health is then set to 4, the mark of a killed
+			// body that the check above passes over, so no later hit counts the kill twice.
 			if(gfg.GirlHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
 			StopCoroutine("girlanim");
-			StopCoroutine("girlrun");
+			go2.GetComponent<WanderGirl>().StopAllCoroutines();
 				gfg.GirlHealth = 4.0f;
 				
 				col.gameObject.GetComponent<Animation>().CrossFade("death");
@@ -149,10 +147,10 @@ string girlname;
 
 
         }
-        else if(col.gameObject.tag == "male")
+        else if(col.gameObject.tag == "male" && col.gameObject.GetComponent<MaleFightControl>().MaleHealth > 4.0f)
         {
         tempmale=col.gameObject;
-        StartCoroutine("malerun");
+        col.gameObject.GetComponent<WanderMale>().StartCoroutine(malerun());
         MyName="MaleCharacter/"+col.gameObject.name;
         GameObject go2 = GameObject.Find(MyName);
 			
@@ -163,7 +161,7 @@ string girlname;
 	
 		Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			StartCoroutine(DisableCanas(col.gameObject));
+			go2.GetComponent<MaleFightControl>().StartCoroutine(DisableCanas(col.gameObject));
 			
 			
 			
@@ -175,13 +173,13 @@ string girlname;
 			bgg.ManHitPlay();
 			
 			// Male and pizza hits destroy the bullet after 0.1 s, but girl hits wait 0.5 s. The
-			// run and canvas coroutines on this bullet stop when it is destroyed.
+			// run and canvas coroutines run on the victim, so they go on after that.
 			Destroy(gameObject,.1f);
 			
 			if(gfg.MaleHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
-			StopCoroutine("malerun");
+			go2.GetComponent<WanderMale>().StopAllCoroutines();
 				gfg.MaleHealth = 4.0f;
 				
 				col.gameObject.GetComponent<Animation>().Stop();
@@ -203,10 +201,10 @@ string girlname;
 
 
         }
-       else if(col.gameObject.tag == "pizza")
+       else if(col.gameObject.tag == "pizza" && col.gameObject.GetComponent<MaleFightControl>().MaleHealth > 4.0f)
         {
         temppizza=col.gameObject;
-        StartCoroutine("pizzarun");
+        col.gameObject.GetComponent<WanderMale>().StartCoroutine(pizzarun());
         MyName="MaleCharacter/"+col.gameObject.name;
         GameObject go2 = GameObject.Find(MyName);
 			
@@ -217,7 +215,7 @@ string girlname;
 	
 		Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			StartCoroutine(disablepizzacanvas(col.gameObject));
+			go2.GetComponent<MaleFightControl>().StartCoroutine(disablepizzacanvas(col.gameObject));
 			
 			
 			
@@ -232,7 +230,7 @@ string girlname;
 			if(gfg.MaleHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
-			StopCoroutine("pizzarun");
+			go2.GetComponent<WanderMale>().StopAllCoroutines();
 				gfg.MaleHealth = 4.0f;
 				
 				col.gameObject.GetComponent<Animation>().CrossFade("death");
@@ -360,8 +358,8 @@ string girlname;
   }
   
   /// <summary>
-  /// Uses the target from the latest girl hit. Another hit before this runs can switch tempgirl,
-  /// and the walk reset only happens if the bullet is still alive after 20 s.
+  /// Uses the target from the latest girl hit. Another hit before this runs can switch tempgirl;
+  /// it runs on the girl, so the walk reset comes 20 s later.
   /// </summary>
   IEnumerator girlrun()
 {

@@ -49,13 +49,16 @@ public class GirlFightControl : MonoBehaviour {
 	}
 	public void OnCollisionEnter(Collision col)
 	{		
-		// Hits count only from the PlayerCar while MapHandle.MeDrive is set.
-		if (col.gameObject.tag == "PlayerCar"&&MapHandle.MeDrive)
+		// Hits count only from the PlayerCar while MapHandle.MeDrive is set, and not on a body
+		// that a kill left at 4 health or less.
+		if (col.gameObject.tag == "PlayerCar"&&MapHandle.MeDrive&&GirlHealth > 4)
 		{			
 			
 			GameObject BGSoundGameObject = GameObject.Find("ForSound");
 			BGSound BG = BGSoundGameObject.GetComponent<BGSound>();
 			BG.GirlHitPlay();
+			// Restarted on each hit, so the run lasts its full time from the latest one.
+			StopCoroutine("girlDeath");
 			StartCoroutine("girlDeath");
 			girl = "/GirlCharacter/"+this.gameObject.name+"/canvas";
 			GameObject mgo = GameObject.Find(girl);

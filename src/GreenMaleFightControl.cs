@@ -73,6 +73,8 @@ public class GreenMaleFightControl : MonoBehaviour {
 			else if(ratio <= 7)
 			{
 				GO.GetComponent<Collider>().enabled = false;
+				// Restarted on every stay frame, so the 20-second run counts from the last one.
+				StopCoroutine("resetanim");
 				StartCoroutine("resetanim");
 				check = false;
 			}

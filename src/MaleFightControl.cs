@@ -58,12 +58,15 @@ public class MaleFightControl : MonoBehaviour {
 	{
 		if(col.gameObject.tag == "PlayerCar")
 		{
-			// Hits count only while the player is driving.
-			if(MapHandle.MeDrive)
+			// Hits count only while the player is driving, and not on a body that a kill left at 4
+			// health or less.
+			if(MapHandle.MeDrive && MaleHealth > 4)
 			{
 				GameObject Target = GameObject.Find("ForSound");
 				BGSound tempCS = Target.GetComponent<BGSound>();
 				tempCS.ManHitPlay();
+				// Restarted on each hit, so the run lasts its full time from the latest one.
+				StopCoroutine("maleDeath");
 				StartCoroutine("maleDeath");
 				male = "/MaleCharacter/"+gameObject.name+"/canvas";
 				GameObject GO = GameObject.Find(male);

@@ -48,10 +48,10 @@ public class PlayerHandsControl : MonoBehaviour
 
     public void OnTriggerEnter(Collider col)
     {
-        if (col.gameObject.tag == "male")
+        // A body that a kill left at 4 health takes no more hits: its kill is counted already.
+        if (col.gameObject.tag == "male" && col.GetComponent<MaleFightControl>().MaleHealth > 4)
         {
-            // Kept for the maleanim coroutine, which reads it after its delay; a second hit before
-            // then switches it to the newer target.
+            // maleanim is handed its own target, so a second hit before its delay cannot switch it.
             tempmale = col.gameObject;
             MyName = "MaleCharacter/" + col.gameObject.name;
             GameObject malename = GameObject.Find(MyName);
@@ -62,9 +62,10 @@ public class PlayerHandsControl : MonoBehaviour
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = true;
 
-            // The hit character is passed in, but after five seconds the coroutine hides every
-            // male canvas, not just this one.
-            StartCoroutine(DisableCanas(col.gameObject));
+            // Restarted on each hit, so the canvases hide five seconds after the latest one; the
+            // coroutine hides every male canvas, not just this one.
+            StopCoroutine("DisableCanas");
+            StartCoroutine("DisableCanas", col.gameObject);
             
             col.GetComponent<Animation>().CrossFade("receive_punch");
             MF.MaleTakeDamage(10);
@@ -72,14 +73,13 @@ public class PlayerHandsControl : MonoBehaviour
             BGSound BG = GO.GetComponent<BGSound>();
             BG.ManHitPlay();
 
-            // Started by name so StopCoroutine with the same name can cancel it on a kill; it
-            // stops every running maleanim on this component, including ones for other characters.
-            StartCoroutine("maleanim");
+            // Runs on the character's walker, so a kill stops this character's runs only.
+            malename.GetComponent<WanderMale>().StartCoroutine(maleanim(col.gameObject));
             // Kill threshold is 3 or below; writing 4 afterwards stops a later check at 3 or below
             // from counting the same kill again.
             if (MF.MaleHealth <= 3)
             {
-                StopCoroutine("maleanim");
+                malename.GetComponent<WanderMale>().StopAllCoroutines();
                 malename.GetComponent<Animation>().Play("death");
                 MF.MaleHealth = 4;
                 malename.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition | RigidbodyConstraints.FreezeRotation;
@@ -96,7 +96,7 @@ public class PlayerHandsControl : MonoBehaviour
                 Destroy(col.gameObject, 2);
             }
         }
-        else if (col.gameObject.tag == "pizza")
+        else if (col.gameObject.tag == "pizza" && col.GetComponent<MaleFightControl>().MaleHealth > 4)
         {
             temppizza = col.gameObject;
             MyName = "MaleCharacter/" + col.gameObject.name;
@@ -109,14 +109,15 @@ public class PlayerHandsControl : MonoBehaviour
             GameObject mgo = GameObject.Find(pizzacanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = true;
-            StartCoroutine(disablepizzacanvas(col.gameObject));
+            StopCoroutine("disablepizzacanvas");
+            StartCoroutine("disablepizzacanvas", col.gameObject);
             GameObject GO = GameObject.Find("ForSound");
             BGSound BG = GO.GetComponent<BGSound>();
             BG.ManHitPlay();
-            StartCoroutine("pizzaanim");
+            malename.GetComponent<WanderMale>().StartCoroutine(pizzaanim(col.gameObject));
             if (MF.MaleHealth <= 3)
             {
-                StopCoroutine("pizzaanim");
+                malename.GetComponent<WanderMale>().StopAllCoroutines();
                 malename.GetComponent<Animation>().Play("death");
                 MF.MaleHealth = 4;
                 malename.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition | RigidbodyConstraints.FreezeRotation;
@@ -130,7 +131,7 @@ public class PlayerHandsControl : MonoBehaviour
                 Destroy(col.gameObject, 2);
             }
         }
-        else if (col.gameObject.tag == "girl")
+        else if (col.gameObject.tag == "girl" && col.GetComponent<GirlFightControl>().GirlHealth > 4)
         {
             tempgirl = col.gameObject;
             girlname = "GirlCharacter/" + col.gameObject.name;
@@ -145,16 +146,17 @@ public class PlayerHandsControl : MonoBehaviour
                 GameObject mgo = GameObject.Find(girlcanvas);
                 Canvas cvv = mgo.GetComponent<Canvas>();
                 cvv.enabled = true;
-                StartCoroutine(disablegirlcanvas(col.gameObject));
+                StopCoroutine("disablegirlcanvas");
+                StartCoroutine("disablegirlcanvas", col.gameObject);
                 GameObject GO = GameObject.Find("ForSound");
                 BGSound BG = GO.GetComponent<BGSound>();
                 BG.GirlHitPlay();
 
-                StartCoroutine("girlanim");
+                malename.GetComponent<WanderGirl>().StartCoroutine(girlanim(col.gameObject));
             }
             if (MF.GirlHealth <= 3)
             {
-                StopCoroutine("girlanim");
+                malename.GetComponent<WanderGirl>().StopAllCoroutines();
                 malename.GetComponent<Animation>().Play("death");
                 MF.GirlHealth = 4;
                 malename.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezePosition | RigidbodyConstraints.FreezeRotation;
@@ -200,7 +202,7 @@ public class PlayerHandsControl : MonoBehaviour
     /// <summary>
     /// After half a second the girl runs at 0.8 for 20 seconds, then returns to walking at 0.4.
     /// </summary>
-    IEnumerator girlanim()
+    IEnumerator girlanim(GameObject tempgirl)
     {
         yield return new WaitForSeconds(0.5f);
         // Reads tempgirl after the delay; if that character was destroyed meanwhile, the name
@@ -220,7 +222,7 @@ public class PlayerHandsControl : MonoBehaviour
     /// <summary>
     /// The same flee pattern for males, running at 0.9.
     /// </summary>
-    IEnumerator maleanim()
+    IEnumerator maleanim(GameObject tempmale)
     {
         yield return new WaitForSeconds(0.5f);
         MyName = "MaleCharacter/" + tempmale.name;
@@ -234,7 +236,7 @@ public class PlayerHandsControl : MonoBehaviour
         tempmale.GetComponent<Animation>().CrossFade("walk");
         tempmale.GetComponent<Animation>().Stop("run");
     }
-    IEnumerator pizzaanim()
+    IEnumerator pizzaanim(GameObject temppizza)
     {
 
         yield return new WaitForSeconds(0.5f);

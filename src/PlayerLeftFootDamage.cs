@@ -54,7 +54,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 
 
 	public void OnTriggerEnter(Collider col){
-		if(col.gameObject.tag == "male"){
+		// A body that a kill left at 4 health takes no more hits: its kill is counted already.
+		if(col.gameObject.tag == "male" && col.GetComponent<MaleFightControl>().MaleHealth > 4){
 			tempmale = col.gameObject;
 			MyName = "MaleCharacter/"+col.gameObject.name;
 			GameObject cr1 = GameObject.Find(MyName);
@@ -76,13 +77,13 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			see.ManHitPlay();
 		
 			
-			// Started by name so StopCoroutine("maleanim") below can cancel it if this hit is
-			// fatal.
-			StartCoroutine("maleanim");
+			// Runs on the victim's walker with its own target, so a fatal hit stops this victim's
+			// runs only, not an earlier victim's.
+			cr1.GetComponent<WanderMale>().StartCoroutine(maleanim(col.gameObject));
 			// Death is at 3 or less rather than 0. With 20 damage per kick, a victim starting at
 			// 100 falls on the fifth kick (100 to 0).
 			if(pc.MaleHealth<=3){
-				StopCoroutine("maleanim");
+				cr1.GetComponent<WanderMale>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				// Raising health to 4 puts it above the death threshold, so a further trigger
 				// before destruction does not count a second kill.
@@ -102,9 +103,9 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			}			
 			
 		}
-		else if(col.gameObject.tag == "pizza"){
-			// Kept in a field because pizzaanim reads it after its delay; a second pizza kicked
-			// within that time replaces it.
+		else if(col.gameObject.tag == "pizza" && col.GetComponent<MaleFightControl>().MaleHealth > 4){
+			// pizzaanim is handed its own target, so a second pizza kicked within its delay does
+			// not replace it.
 			temppizza = col.gameObject;
 			MyName = "MaleCharacter/"+col.gameObject.name;
 			GameObject cr1 = GameObject.Find(MyName);
@@ -123,9 +124,9 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			BGSound see = bso.GetComponent<BGSound>();
 			see.ManHitPlay();
 
-			StartCoroutine("pizzaanim");
+			cr1.GetComponent<WanderMale>().StartCoroutine(pizzaanim(col.gameObject));
 			if(pc.MaleHealth<=3){
-				StopCoroutine("pizzaanim");
+				cr1.GetComponent<WanderMale>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				pc.MaleHealth=4;
 				cr1.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
@@ -140,9 +141,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			}			
 			
 		}
-		else if(col.gameObject.tag == "girl"){
-			// A later girl hit replaces this reference, so a running girlanim acts on the most
-			// recent girl.
+		else if(col.gameObject.tag == "girl" && col.GetComponent<GirlFightControl>().GirlHealth > 4){
+			// girlanim is handed its own girl, so a later girl hit does not redirect it.
 			tempgirl=col.gameObject;
 			girlname = "GirlCharacter/"+col.gameObject.name;
 			GameObject cr2 = GameObject.Find(girlname);
@@ -162,9 +162,9 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			see.GirlHitPlay();
 
 
-			StartCoroutine("girlanim");
+			cr2.GetComponent<WanderGirl>().StartCoroutine(girlanim(col.gameObject));
 			if(pp.GirlHealth<=3){
-				StopCoroutine("girlanim");
+				cr2.GetComponent<WanderGirl>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				pp.GirlHealth=4;
 				cr2.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
@@ -216,7 +216,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 	/// <summary>
 	/// After half a second the victim runs at 0.9 for 20 seconds, then returns to walking at 0.4.
 	/// </summary>
-	IEnumerator girlanim() {
+	IEnumerator girlanim(GameObject tempgirl) {
 		yield return new WaitForSeconds(0.5f);
 		girlname = "GirlCharacter/"+tempgirl.name;
 		GameObject cr7 = GameObject.Find(girlname);
@@ -231,7 +231,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 		
 	}
 	
-	IEnumerator maleanim() {
+	IEnumerator maleanim(GameObject tempmale) {
 		yield return new WaitForSeconds(0.5f);
 		MyName = "MaleCharacter/"+tempmale.name;
 		GameObject cr7 = GameObject.Find(MyName);
@@ -246,7 +246,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 		
 	}
 	
-	IEnumerator pizzaanim() {
+	IEnumerator pizzaanim(GameObject temppizza) {
 		yield return new WaitForSeconds(0.5f);
 		MyName = "MaleCharacter/"+temppizza.name;
 		GameObject cr7 = GameObject.Find(MyName);

@@ -89,7 +89,7 @@ public class PoliceFightControl : MonoBehaviour {
 	public void OnCollisionExit(Collision col) {
 
 		// Runs for any collider leaving, not only the player.
-		transform.rotation = Quaternion.Euler(0,col.transform.rotation.y,0);
+		transform.rotation = Quaternion.Euler(0,col.transform.eulerAngles.y,0);
 		
 		if(col.gameObject.tag=="Player")
 		{

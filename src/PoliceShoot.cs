@@ -50,7 +50,7 @@ public class PoliceShoot: MonoBehaviour {
 	public void OnTriggerExit(Collider col) {
 
 		// Runs for every collider that leaves, before the tag check.
-		police.transform.rotation = Quaternion.Euler(0,transform.rotation.y,0);
+		police.transform.rotation = Quaternion.Euler(0,transform.eulerAngles.y,0);
 		
 		if(col.gameObject.tag=="Player" || (col.gameObject.tag=="ENEMY" && MapHandle.MeDrive))
 		{
@@ -65,14 +65,14 @@ public class PoliceShoot: MonoBehaviour {
 	
 	IEnumerator GoBullet() {
 
-		// The bullet fires at once; the pistol sound only plays after the 1.2 second wait.
+		// The bullet and the pistol sound come at once; the 1.2 second wait is the cooldown.
 		GameObject bbb = Instantiate(bullet,bulletPOS.transform.position, bulletPOS.transform.rotation) as GameObject;
 		bbb.GetComponent<Rigidbody>().AddForce (bbb.transform.forward*0.5f);
 		FireTime=1;
-		yield return new WaitForSeconds(1.2f);
 		GameObject temPC = GameObject.Find("ForSound");
 		BGSound com = temPC.GetComponent<BGSound>();
 		com.PistolPlay();
+		yield return new WaitForSeconds(1.2f);
 		FireTime=0;
 	}
 	

@@ -79,10 +79,13 @@ public class RPGbulletDestroy : MonoBehaviour {
 	
 	  public void OnCollisionEnter(Collision col)
     {
-        if(col.gameObject.tag == "girl")
+        // A body that a kill left at 4 health takes no more hits: its kill is counted already.
+        if(col.gameObject.tag == "girl" && col.gameObject.GetComponent<GirlFightControl>().GirlHealth > 4.0f)
         {
         tempgirl=col.gameObject;
-         StartCoroutine("girlrun");
+         // The run and the canvas timer run on the victim, not on this rocket, so they outlive it;
+         // her death stops the run.
+         col.gameObject.GetComponent<WanderGirl>().StartCoroutine(girlrun());
             girlname="GirlCharacter/"+col.gameObject.name;
             GameObject go2 = GameObject.Find(girlname);
 			
@@ -92,7 +95,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 		
 			Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			StartCoroutine(disablegirlcanvas(col.gameObject));
+			go2.GetComponent<GirlFightControl>().StartCoroutine(disablegirlcanvas(col.gameObject));
 			
 			GirlFightControl gfg  = go2.GetComponent<GirlFightControl>();
 			// With a kill at 3 health or less, 100 damage kills any target that had up to 103
@@ -105,15 +108,13 @@ public class RPGbulletDestroy : MonoBehaviour {
 			BGSound bgg =bg.GetComponent<BGSound>();
 			bgg.GirlHitPlay();
 			
-			// The bullet is gone after 0.1 s, which cancels the 25 s run coroutine and the
-			// canvas-hiding coroutine started from this bullet.
 			Destroy(gameObject,.1f);
 			
 			if(gfg.GirlHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
 			StopCoroutine("girlanim");
-			StopCoroutine("girlrun");
+			go2.GetComponent<WanderGirl>().StopAllCoroutines();
 			
 				gfg.GirlHealth = 4.0f;
 				
@@ -138,11 +139,11 @@ public class RPGbulletDestroy : MonoBehaviour {
 
 
         }
-        else if(col.gameObject.tag == "male")
+        else if(col.gameObject.tag == "male" && col.gameObject.GetComponent<MaleFightControl>().MaleHealth > 4.0f)
         {
         	
       	tempmale=col.gameObject;
-        StartCoroutine("malerun");
+        col.gameObject.GetComponent<WanderMale>().StartCoroutine(malerun());
         MyName="MaleCharacter/"+col.gameObject.name;
         GameObject go2 = GameObject.Find(MyName);
 			
@@ -153,7 +154,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 	
 		Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			StartCoroutine(DisableCanas(col.gameObject));
+			go2.GetComponent<MaleFightControl>().StartCoroutine(DisableCanas(col.gameObject));
 			
 			
 			
@@ -170,7 +171,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 			if(gfg.MaleHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
-			StopCoroutine("malerun");
+			go2.GetComponent<WanderMale>().StopAllCoroutines();
 				gfg.MaleHealth = 4.0f;
 				
 				
@@ -192,10 +193,10 @@ public class RPGbulletDestroy : MonoBehaviour {
 
 
         }
-       else if(col.gameObject.tag == "pizza")
+       else if(col.gameObject.tag == "pizza" && col.gameObject.GetComponent<MaleFightControl>().MaleHealth > 4.0f)
         {
         temppizza=col.gameObject;
-         StartCoroutine("pizzarun");
+         col.gameObject.GetComponent<WanderMale>().StartCoroutine(pizzarun());
         MyName="MaleCharacter/"+col.gameObject.name;
         GameObject go2 = GameObject.Find(MyName);
 			
@@ -206,7 +207,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 	
 		Canvas cvv=mgo.GetComponent<Canvas>();
 			cvv.enabled=true;
-			StartCoroutine(disablepizzacanvas(col.gameObject));
+			go2.GetComponent<MaleFightControl>().StartCoroutine(disablepizzacanvas(col.gameObject));
 			
 			
 			
@@ -223,7 +224,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 			if(gfg.MaleHealth <= 3.0f)
 			{
 			GameHandle.KILL_TARGET++;
-			StopCoroutine("pizzarun");
+			go2.GetComponent<WanderMale>().StopAllCoroutines();
 				gfg.MaleHealth = 4.0f;
 				
 				col.gameObject.GetComponent<Animation>().CrossFade("death");

@@ -34,7 +34,8 @@ public class pizzaMaleFightControl : MonoBehaviour {
 		if (col.gameObject.tag == "Player")
 		{
 			// Int range excludes 10, so ratio is 1..9. Any value up to 8 starts DelayPunch, so the
-			// 6-7 branch below is never reached.
+			// 6-7 branch below is never reached; on 6 to 8 the stay handler stops it as the
+			// character flees.
 			ratio = Random.Range(1,10);		
 			if( ratio <= 8 )
 			{
@@ -58,8 +59,8 @@ public class pizzaMaleFightControl : MonoBehaviour {
 		{
 			maleHealthcanvas.enabled = true;
 			var findout = GameObject.Find(MyName);			
-			// ratio 1-5 means fight: face the player and arm the hand. 6 and above means flee,
-			// restarting the 20-second run on every stay frame.
+			// ratio 1-5 means fight: face the player and arm the hand. 6 and above means flee:
+			// no punching, and the 20-second run restarts on every stay frame.
 			if(ratio <= 5 )
 			{
 				check = true;
@@ -85,7 +86,8 @@ public class pizzaMaleFightControl : MonoBehaviour {
 			else if( ratio >= 6 )
 			{
 				findout.GetComponent<Collider>().enabled =false;
-				
+				stoppizzapunching();
+				StopCoroutine("resetanim");
 				StartCoroutine("resetanim");
 								
 				check = false;

@@ -82,6 +82,18 @@ public class FightTests
 	}
 
 	[Fact]
+	public void Limbs_AKillStopsOnlyItsVictimsRun()
+	{
+		var s = Stage(1, "press MainPlayer PlayerAnimationControl.KickBT", "touch " + Foot + " MaleCharacter/male", "frames 30");
+		for (int i = 0; i < 5; i++)
+			s.Run("touch " + Foot + " MaleCharacter/male1");
+		Assert.Equal(1, GameHandle.KILL_TARGET);
+		Assert.DoesNotContain("anim: MaleCharacter/male1 crossfade run", s.Run("frames 1000"));
+		Assert.Equal(0.4f, s.Get<WanderMale>("MaleCharacter/male").speed);
+		Assert.Empty(s.Errors);
+	}
+
+	[Fact]
 	public void Limbs_UnarmedLimbsTouchNobody()
 	{
 		var s = Stage();
@@ -164,6 +176,19 @@ public class FightTests
 		Assert.Equal(1, GameHandle.KILL_TARGET);
 		Assert.True(s.Obj("police/police1").transform.position.y > y);
 		Assert.NotNull(s.Obj("money(Clone)"));
+	}
+
+	[Fact]
+	public void BulletsAndRockets_AKilledBodyHitAgainCountsNoSecondKill()
+	{
+		var s = Armed("2", "AK47_PURCHASE", "AK47_AMO");
+		s.Get<GirlFightControl>("GirlCharacter/girl").GirlHealth = 5;
+		s.Get<MaleFightControl>("MaleCharacter/male").MaleHealth = 5;
+		s.Run("press MainPlayer FireBullet.bulletfire", "hit Bullet(Clone) GirlCharacter/girl", "hit Bullet(Clone) MaleCharacter/male", "frames 30");
+		Assert.Equal(2, GameHandle.KILL_TARGET);
+		s.Run("hit Bullet(Clone) GirlCharacter/girl", "hit Bullet(Clone) MaleCharacter/male");
+		Assert.Equal(2, GameHandle.KILL_TARGET);
+		Assert.Empty(s.Errors);
 	}
 
 	[Fact]

@@ -74,6 +74,13 @@ public class StreetTests
 		Assert.False(s.Get<Collider>(hand).enabled);
 		Assert.Equal(1.5f, s.Get<WanderMale>(pizza).speed);
 		Assert.DoesNotContain(s.Run("frames 200"), l => l.StartsWith("anim: MaleCharacter/male2 play punching"));
+		s.Run("frames 300", "touch " + pizza + " MainPlayer stay", "frames 550");
+		Assert.Equal(1.5f, s.Get<WanderMale>(pizza).speed);
+		s.Run("frames 500");
+		Assert.Equal(0.3f, s.Get<WanderMale>(pizza).speed);
+		s = Stage("seed 0", "touch " + pizza + " MainPlayer", "touch " + pizza + " MainPlayer stay");
+		Assert.Equal(7, s.Get<pizzaMaleFightControl>(pizza).ratio);
+		Assert.DoesNotContain(s.Run("frames 200"), l => l.StartsWith("anim: MaleCharacter/male2 play punching") || l.StartsWith("anim: MaleCharacter/male2 play cross_punch"));
 	}
 
 	static Session Driving(string vehicle = "Car_Yellow_1") => Stage("touch MainPlayer " + vehicle + "/trigger", "press MainPlayer Hero.CarTakeClick");
@@ -156,11 +163,14 @@ public class StreetTests
 		Assert.True(s.Obj("police/police1/gun").activeSelf);
 		Assert.False(s.Get<Wander>("police/police1").enabled);
 		Assert.Single(s.Lines, l => l == "anim: police/police1 play shooting");
+		Assert.Single(s.Lines, l => l == "sound: ForSound/PistolSound");
 		Assert.NotNull(s.Obj("EnemyBullet(Clone)"));
 		Assert.Empty(s.Run("touch police/police1/shootTrigger MainPlayer stay"));
-		Assert.Contains("sound: ForSound/PistolSound", s.Run("frames 60"));
+		Assert.Empty(s.Run("frames 60"));
 		Assert.Contains("anim: police/police1 play shooting", s.Run("touch police/police1/shootTrigger MainPlayer stay"));
+		float facing = s.Obj("police/police1").transform.eulerAngles.y;
 		Assert.Contains("anim: police/police1 play walk", s.Run("touch police/police1/shootTrigger MainPlayer exit"));
+		Assert.Equal(facing, s.Obj("police/police1").transform.eulerAngles.y, 1);
 		Assert.False(s.Obj("police/police1/gun").activeSelf);
 		Assert.True(s.Get<Wander>("police/police1").enabled);
 		s.Run("frames 60");

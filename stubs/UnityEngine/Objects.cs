@@ -153,18 +153,22 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(IEnumerator routine) => Engine.StartCoroutine(this, routine, null);
 
-		public Coroutine StartCoroutine(string methodName)
+		public Coroutine StartCoroutine(string methodName) => StartNamed(methodName, new object[0]);
+		public Coroutine StartCoroutine(string methodName, object value) => StartNamed(methodName, new[] { value });
+
+		Coroutine StartNamed(string methodName, object[] args)
 		{
-			var m = Engine.FindMethod(GetType(), methodName, 0);
+			var m = Engine.FindMethod(GetType(), methodName, args.Length);
 			if (m == null)
 			{
 				Engine.Error("Coroutine '" + methodName + "' couldn't be started!");
 				return null;
 			}
-			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, null), methodName);
+			return Engine.StartCoroutine(this, (IEnumerator)m.Invoke(this, args), methodName);
 		}
 
 		public void StopCoroutine(string methodName) => Engine.StopCoroutines(this, methodName);
+		public void StopAllCoroutines() => Engine.StopCoroutines(this, null);
 		public void Invoke(string methodName, float time) => Engine.Invoke(this, methodName, time);
 	}
 

@@ -149,7 +149,8 @@ public class BGSound : MonoBehaviour {
 	/// Man hit sound stop
 	/// </summary>
 	public void ManHitStop(){
-		ManHit[3].Stop();
+		foreach(AudioSource hit in ManHit)
+			hit.Stop();
 	}
 
 	/// <summary>

@@ -108,8 +108,8 @@ public class Hero : MonoBehaviour {
 			}
 
 
-            // Event.current is read inside Update, so the position tested against the rects is
-            // whatever event state is available at that time, not necessarily the touch itself.
+            // Event.current holds an event only inside OnGUI, so it is null here; the drag below is
+            // tested by the touch's own position instead.
             e = Event.current;
 			e1 = Event.current;
 
@@ -133,7 +133,9 @@ public class Hero : MonoBehaviour {
 
                 if (Input.GetTouch(0).phase == TouchPhase.Moved)
                {
-					if (!myRect.Contains(e.mousePosition) && (!myRect1.Contains(e1.mousePosition)))
+					// Touch positions count from the bottom left; the rects count from the top left.
+					Vector2 touchAt = new Vector2(Input.GetTouch(0).position.x, Screen.height - Input.GetTouch(0).position.y);
+					if (!myRect.Contains(touchAt) && (!myRect1.Contains(touchAt)))
 					{
 
 	                    Touch t1 = Input.GetTouch(0);

@@ -143,13 +143,14 @@ public class PlayerDamage : MonoBehaviour
         GMA.ShowIntersialGoogle();
     }
     /// <summary>
-    /// Locks both health-prompt buttons for four seconds to block repeated taps.
+    /// Locks both health-prompt buttons for four seconds to block repeated taps. The seconds are
+    /// real ones, as the prompt shows while time is paused.
     /// </summary>
     IEnumerator enableButton()
     {
         HealthNoBT.GetComponent<Button>().interactable = false;
         HealthYesBT.GetComponent<Button>().interactable = false;
-        yield return new WaitForSeconds(4);
+        yield return new WaitForSecondsRealtime(4);
         HealthNoBT.GetComponent<Button>().interactable = true;
         HealthYesBT.GetComponent<Button>().interactable = true;
     }

@@ -91,7 +91,7 @@ public class Timer : MonoBehaviour
 	{
 		StartCoroutine("enableButton");
 		// The Yes and No buttons are disabled for four seconds while the connection check and ad
-		// run.
+		// run; real seconds, as time is paused here.
 		StartCoroutine("checkInternetConnectionvideo");
 	}
 	
@@ -110,7 +110,7 @@ public class Timer : MonoBehaviour
 		TimeNoBT.GetComponent<Button>().interactable = false;
 		TimeYesBT.GetComponent<Button>().interactable = false;
 		
-		yield return new WaitForSeconds(4.0f);
+		yield return new WaitForSecondsRealtime(4.0f);
 	
 		TimeNoBT.GetComponent<Button>().interactable = true;
 		TimeYesBT.GetComponent<Button>().interactable = true;

@@ -253,6 +253,8 @@ public class FightTests
 		Assert.Equal(0, player.health);
 		Assert.True(s.Get<Canvas>("MainPlayer/HealthCanvas").enabled);
 		Assert.Equal(0, Time.timeScale);
+		s.Run("press MainPlayer PlayerDamage.FullVideo", "frames 201");
+		Assert.True(s.Get<Button>("MainPlayer/HealthYesBT").interactable);
 		s.Run("touch " + police + " MainPlayer");
 		Assert.True(s.Get<Canvas>("MainPlayer/YouLossCanvas").enabled);
 		Assert.False(s.Get<Canvas>("MainPlayer/HealthCanvas").enabled);

@@ -27,7 +27,7 @@ public class GettingAboutTests
 		Near(start + new Vector3(1, 0, 1), Pos(s, "MainPlayer"));
 		s.Run("drag 640 100 10 0", "frames 1");
 		Assert.Equal(96f, s.Obj("MainPlayer").transform.eulerAngles.y, 1);
-		s.Run("drag 1200 600 10 0", "frames 1");
+		s.Run("drag 1200 100 10 0", "frames 1");
 		Assert.Equal(96f, s.Obj("MainPlayer").transform.eulerAngles.y, 1);
 	}
 

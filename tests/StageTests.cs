@@ -169,6 +169,8 @@ public class StageTests
 		Assert.True(s.Get<Canvas>("Timer/timesUpCanvas").enabled);
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(2f, Timer.timer);
+		s.Run("frames 201");
+		Assert.True(s.Get<Button>("Timer/TimeNoBT").interactable);
 		Assert.Contains("ads: ShowIntersialGoogle", s.Run("press Timer Timer.NoBT"));
 		Assert.True(s.Get<Canvas>("Timer/youlosscanvas").enabled);
 		Assert.Single(s.Run("press Timer Timer.RateUsBT"), l => l.StartsWith("url: "));

@@ -18,7 +18,7 @@ namespace UnityEngine
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		internal static readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
 		static string pendingLoad;
-		static double now;
+		static double now, realNow;
 
 		/// <summary>Where the event lines go: one line for each thing a player would see or hear.</summary>
 		public static Action<string> Output = Console.WriteLine;
@@ -44,7 +44,7 @@ namespace UnityEngine
 			Time.timeScale = 1;
 			Time.deltaTime = 0;
 			Time.time = 0;
-			now = 0;
+			now = realNow = 0;
 			Time.frameCount = 0;
 			Input.Clear();
 			Application.online = true;
@@ -150,6 +150,7 @@ namespace UnityEngine
 			Time.frameCount++;
 			Time.deltaTime = dt * Time.timeScale;
 			now += (double)dt * Time.timeScale;
+			realNow += dt;
 			Time.time = (float)now;
 			Input.BeginFrame();
 			for (List<MonoBehaviour> fresh; (fresh = Behaviours().Where(b => b.awoken && !b.started && b.isActiveAndEnabled).ToList()).Count > 0;)
@@ -162,7 +163,7 @@ namespace UnityEngine
 				if (!b.destroyed && b.isActiveAndEnabled)
 					Call(b, "Update");
 			foreach (Coroutine co in coroutines.ToList())
-				if (!co.finished && (co.request != null ? co.request.isDone : co.resumeFrame <= Time.frameCount && co.resumeAt <= now + 1e-6))
+				if (!co.finished && (co.request != null ? co.request.isDone : co.resumeFrame <= Time.frameCount && co.resumeAt <= now + 1e-6 && co.realResumeAt <= realNow + 1e-6))
 					Step(co);
 			coroutines.RemoveAll(c => c.finished);
 			foreach (var inv in invokes.Where(i => i.due <= now + 1e-6).ToList())
@@ -303,6 +304,7 @@ namespace UnityEngine
 			co.request = current as WWW;
 			co.resumeFrame = Time.frameCount + 1;
 			co.resumeAt = current is WaitForSeconds w ? now + w.seconds : 0;
+			co.realResumeAt = current is WaitForSecondsRealtime r ? realNow + r.seconds : 0;
 		}
 
 		internal static void StopCoroutines(MonoBehaviour owner, string methodName)

@@ -268,7 +268,7 @@ namespace UnityEngine
 		internal MonoBehaviour owner;
 		internal IEnumerator routine;
 		internal string methodName;
-		internal double resumeAt;
+		internal double resumeAt, realResumeAt;
 		internal int resumeFrame;
 		internal WWW request;
 		internal bool finished;
@@ -280,5 +280,12 @@ namespace UnityEngine
 	{
 		internal readonly float seconds;
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
+	}
+
+	/// <summary>Waits real time: it elapses while Time.timeScale is 0 too.</summary>
+	public sealed class WaitForSecondsRealtime : YieldInstruction
+	{
+		internal readonly float seconds;
+		public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
 	}
 }

@@ -120,9 +120,12 @@ public static class Scenes
 		GameObject joystick = Obj("Joystick");
 		joystick.AddComponent<CNAbstractController>();
 		hero.Joystick = joystick;
-		Obj("GirlCharacter");
-		Obj("MaleCharacter");
+		GameObject girls = Obj("GirlCharacter");
+		GameObject males = Obj("MaleCharacter");
 		Obj("police");
+		Walker("whiteGirl", "girl4", girls, new Vector3(-12, -7.001f, -8));
+		Walker("RedMale", "male5", males, new Vector3(24, -7.001f, -48));
+		Walker("RedMale", "male6", males, new Vector3(-48, -7.001f, -4));
 
 		for (int i = 0; i < Vehicles.Length; i++)
 		{
@@ -219,6 +222,14 @@ public static class Scenes
 		shoot.bullet = enemyBullet;
 		Limb(police, Spine + "Bind_RightShoulder/Bind_RightArm/Bind_RightForeArm/Bind_RightHand", true).AddComponent<GivePunchDamage>();
 		Prefab("FatPoliceMan", police);
+	}
+
+	/// <summary>A walker of the scene's own, made from a registered prefab, standing in its group.</summary>
+	static void Walker(string prefab, string name, GameObject group, Vector3 position)
+	{
+		GameObject go = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(prefab), position, Quaternion.identity);
+		go.name = name;
+		go.transform.parent = group.transform;
 	}
 
 	static void Male(GameObject male, Canvas canvas)

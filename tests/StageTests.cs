@@ -12,8 +12,8 @@ public class StageTests
 	public void Setup_StageOne_SpawnsItsPeopleHidesUnusedVehiclesAndSetsTargetAndTime()
 	{
 		var s = new Session("pref GRAND_LEVEL 1", "load Main");
-		Assert.Equal(new[] { "girl", "girl2" }, Names(s, "GirlCharacter"));
-		Assert.Equal(new[] { "male", "male1", "male2" }, Names(s, "MaleCharacter"));
+		Assert.Equal(new[] { "girl4", "girl", "girl2" }, Names(s, "GirlCharacter"));
+		Assert.Equal(new[] { "male5", "male6", "male", "male1", "male2" }, Names(s, "MaleCharacter"));
 		Assert.Equal(new[] { "police1" }, Names(s, "police"));
 		foreach (string hidden in new[] { "Taxi_1", "FIRE_TRUCK_1", "Car_Blue_1", "Car_Green_1", "SchoolBus_1", "FlyingGreenCar_4", "Bike", "Tank", "Spot_Bike_1", "HeliCopter_1" })
 			Assert.False(s.Obj(hidden).activeSelf, hidden);
@@ -29,19 +29,20 @@ public class StageTests
 	public void Setup_MiddleLastAndUnsetStages()
 	{
 		var s = new Session("pref GRAND_LEVEL 15", "load Main");
-		Assert.Equal(new[] { "girl", "girl2", "girl3" }, Names(s, "GirlCharacter"));
+		Assert.Equal(new[] { "girl4", "girl", "girl2", "girl3" }, Names(s, "GirlCharacter"));
 		Assert.Equal(new[] { "police1", "police2", "police3" }, Names(s, "police"));
 		Assert.False(s.Obj("HeliCopter_1").activeSelf);
 		Assert.Equal("9", Text(s, "GameHandle/killText"));
 		Assert.Equal(360f, Timer.timer, 1);
 		s.Run("pref GRAND_LEVEL 30", "load Main");
-		Assert.Equal(new[] { "girl", "gir1", "girl2", "girl3" }, Names(s, "GirlCharacter"));
-		Assert.Equal(5, Names(s, "MaleCharacter").Length);
+		Assert.Equal(new[] { "girl4", "girl", "gir1", "girl2", "girl3" }, Names(s, "GirlCharacter"));
+		Assert.Equal(7, Names(s, "MaleCharacter").Length);
 		Assert.True(s.Obj("HeliCopter_1").activeSelf);
 		Assert.Equal("15", Text(s, "GameHandle/killText"));
+		Assert.Equal(15, new[] { "GirlCharacter", "MaleCharacter", "police" }.Sum(group => Names(s, group).Length));
 		Assert.Equal(600f, Timer.timer, 1);
 		s.Run("pref GRAND_LEVEL 0", "load Main");
-		Assert.Empty(Names(s, "GirlCharacter").Concat(Names(s, "MaleCharacter")).Concat(Names(s, "police")));
+		Assert.Equal(new[] { "girl4", "male5", "male6" }, Names(s, "GirlCharacter").Concat(Names(s, "MaleCharacter")).Concat(Names(s, "police")));
 		Assert.Equal("0", Text(s, "GameHandle/killText"));
 		Assert.Equal("Level :0", Text(s, "GameHandle/LevelText"));
 		Assert.Empty(s.Errors);

@@ -24,15 +24,15 @@ string girlname;
 	
 		// Every male, pizza and girl health canvas is hidden when each bullet spawns, so a display
 		// shown by an earlier hit is also hidden by the next shot.
-		GameObject[] gofaf;
-		gofaf=GameObject.FindGameObjectsWithTag("male");
+		GameObject[] males;
+		males=GameObject.FindGameObjectsWithTag("male");
 		
-		foreach(GameObject golize in gofaf)
+		foreach(GameObject male in males)
 		{
 			// Canvases are looked up by hierarchy path, so each tagged character must sit directly
 			// under MaleCharacter or GirlCharacter and have a child named "canvas". Otherwise Find
 			// returns null and the next line throws.
-			malecanvas="/MaleCharacter/"+golize.name+"/canvas";
+			malecanvas="/MaleCharacter/"+male.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(malecanvas);
 		
@@ -41,13 +41,13 @@ string girlname;
 			cvv.enabled=false;
 		}
 		
-		GameObject[] gofafs;
-		gofafs=GameObject.FindGameObjectsWithTag("pizza");
+		GameObject[] pizzas;
+		pizzas=GameObject.FindGameObjectsWithTag("pizza");
 		
-		foreach(GameObject golizes in gofafs)
+		foreach(GameObject pizza in pizzas)
 		{
 			// Pizza characters share the MaleCharacter parent with male characters.
-			pizzacanvas="/MaleCharacter/"+golizes.name+"/canvas";
+			pizzacanvas="/MaleCharacter/"+pizza.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(pizzacanvas);
 		
@@ -59,12 +59,12 @@ string girlname;
 		
 		
 		
-		GameObject[] gogirl1;
-		gogirl1=GameObject.FindGameObjectsWithTag("girl");
+		GameObject[] girls;
+		girls=GameObject.FindGameObjectsWithTag("girl");
 		
-		foreach(GameObject goliz3 in gogirl1)
+		foreach(GameObject girl in girls)
 		{
-			girlcanvas="/GirlCharacter/"+goliz3.name+"/canvas";
+			girlcanvas="/GirlCharacter/"+girl.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(girlcanvas);
 		
@@ -308,12 +308,12 @@ string girlname;
   {
   	yield return new WaitForSeconds(5.0f);
   	
-  		GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("male");
+  		GameObject[] males;
+		males=GameObject.FindGameObjectsWithTag("male");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject male in males)
 		{
-			malecanvas="/MaleCharacter/"+gg1.name+"/canvas";
+			malecanvas="/MaleCharacter/"+male.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(malecanvas);
 		
@@ -325,12 +325,12 @@ string girlname;
   IEnumerator disablepizzacanvas(GameObject  tempP)
   {
   	yield return new WaitForSeconds(5.0f);
-  	GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("pizza");
+  	GameObject[] pizzas;
+		pizzas=GameObject.FindGameObjectsWithTag("pizza");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject pizza in pizzas)
 		{
-			pizzacanvas="/MaleCharacter/"+gg1.name+"/canvas";
+			pizzacanvas="/MaleCharacter/"+pizza.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(pizzacanvas);
 		
@@ -342,12 +342,12 @@ string girlname;
    IEnumerator disablegirlcanvas(GameObject tempgirl)
   {
   	yield return new WaitForSeconds(5.0f);
-  	GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("girl");
+  	GameObject[] girls;
+		girls=GameObject.FindGameObjectsWithTag("girl");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject girl in girls)
 		{
-			girlcanvas="/GirlCharacter/"+gg1.name+"/canvas";
+			girlcanvas="/GirlCharacter/"+girl.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(girlcanvas);
 		

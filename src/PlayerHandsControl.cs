@@ -17,29 +17,29 @@ public class PlayerHandsControl : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        GameObject[] go = GameObject.FindGameObjectsWithTag("male");
-        foreach (GameObject gg in go)
+        GameObject[] males = GameObject.FindGameObjectsWithTag("male");
+        foreach (GameObject male in males)
         {
-            malecanvas = "/MaleCharacter/" + gg.name + "/canvas";
+            malecanvas = "/MaleCharacter/" + male.name + "/canvas";
             GameObject mgo = GameObject.Find(malecanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;
         }
 
-        GameObject[] go1 = GameObject.FindGameObjectsWithTag("pizza");
-        foreach (GameObject gg1 in go1)
+        GameObject[] pizzas = GameObject.FindGameObjectsWithTag("pizza");
+        foreach (GameObject pizza in pizzas)
         {
             // Pizza characters are looked up under MaleCharacter, the same parent as male
             // characters.
-            pizzacanvas = "/MaleCharacter/" + gg1.name + "/canvas";
+            pizzacanvas = "/MaleCharacter/" + pizza.name + "/canvas";
             GameObject mgo = GameObject.Find(pizzacanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;
         }
-        GameObject[] go2 = GameObject.FindGameObjectsWithTag("girl");
-        foreach (GameObject gg11 in go2)
+        GameObject[] girls = GameObject.FindGameObjectsWithTag("girl");
+        foreach (GameObject girl in girls)
         {
-            girlcanvas = "/GirlCharacter/" + gg11.name + "/canvas";
+            girlcanvas = "/GirlCharacter/" + girl.name + "/canvas";
             GameObject mgo = GameObject.Find(girlcanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;
@@ -257,10 +257,10 @@ public class PlayerHandsControl : MonoBehaviour
     IEnumerator DisableCanas(GameObject tempG)
     {
         yield return new WaitForSeconds(5);
-        GameObject[] go = GameObject.FindGameObjectsWithTag("male");
-        foreach (GameObject gg1 in go)
+        GameObject[] males = GameObject.FindGameObjectsWithTag("male");
+        foreach (GameObject male in males)
         {
-            malecanvas = "/MaleCharacter/" + gg1.name + "/canvas";
+            malecanvas = "/MaleCharacter/" + male.name + "/canvas";
             GameObject mgo = GameObject.Find(malecanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;
@@ -269,10 +269,10 @@ public class PlayerHandsControl : MonoBehaviour
     IEnumerator disablepizzacanvas(GameObject tempP)
     {
         yield return new WaitForSeconds(5);
-        GameObject[] go = GameObject.FindGameObjectsWithTag("pizza");
-        foreach (GameObject gg2 in go)
+        GameObject[] pizzas = GameObject.FindGameObjectsWithTag("pizza");
+        foreach (GameObject pizza in pizzas)
         {
-            pizzacanvas = "/MaleCharacter/" + gg2.name + "/canvas";
+            pizzacanvas = "/MaleCharacter/" + pizza.name + "/canvas";
             GameObject mgo = GameObject.Find(pizzacanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;
@@ -281,10 +281,10 @@ public class PlayerHandsControl : MonoBehaviour
     IEnumerator disablegirlcanvas(GameObject tempgirl)
     {
         yield return new WaitForSeconds(5);
-        GameObject[] go = GameObject.FindGameObjectsWithTag("girl");
-        foreach (GameObject gg3 in go)
+        GameObject[] girls = GameObject.FindGameObjectsWithTag("girl");
+        foreach (GameObject girl in girls)
         {
-            girlcanvas = "/GirlCharacter/" + gg3.name + "/canvas";
+            girlcanvas = "/GirlCharacter/" + girl.name + "/canvas";
             GameObject mgo = GameObject.Find(girlcanvas);
             Canvas cvv = mgo.GetComponent<Canvas>();
             cvv.enabled = false;

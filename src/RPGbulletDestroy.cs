@@ -23,12 +23,12 @@ public class RPGbulletDestroy : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 	
-		GameObject[] gofaf;
-		gofaf=GameObject.FindGameObjectsWithTag("male");
+		GameObject[] males;
+		males=GameObject.FindGameObjectsWithTag("male");
 		
-		foreach(GameObject golize in gofaf)
+		foreach(GameObject male in males)
 		{
-			malecanvas="/MaleCharacter/"+golize.name+"/canvas";
+			malecanvas="/MaleCharacter/"+male.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(malecanvas);
 		
@@ -37,12 +37,12 @@ public class RPGbulletDestroy : MonoBehaviour {
 			cvv.enabled=false;
 		}
 		
-		GameObject[] gofafs;
-		gofafs=GameObject.FindGameObjectsWithTag("pizza");
+		GameObject[] pizzas;
+		pizzas=GameObject.FindGameObjectsWithTag("pizza");
 		
-		foreach(GameObject golizes in gofafs)
+		foreach(GameObject pizza in pizzas)
 		{
-			pizzacanvas="/MaleCharacter/"+golizes.name+"/canvas";
+			pizzacanvas="/MaleCharacter/"+pizza.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(pizzacanvas);
 		
@@ -54,12 +54,12 @@ public class RPGbulletDestroy : MonoBehaviour {
 		
 		
 		
-		GameObject[] gogirl1;
-		gogirl1=GameObject.FindGameObjectsWithTag("girl");
+		GameObject[] girls;
+		girls=GameObject.FindGameObjectsWithTag("girl");
 		
-		foreach(GameObject goliz3 in gogirl1)
+		foreach(GameObject girl in girls)
 		{
-			girlcanvas="/GirlCharacter/"+goliz3.name+"/canvas";
+			girlcanvas="/GirlCharacter/"+girl.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(girlcanvas);
 		
@@ -329,12 +329,12 @@ public class RPGbulletDestroy : MonoBehaviour {
   {
   	yield return new WaitForSeconds(5.0f);
   	
-  		GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("male");
+  		GameObject[] males;
+		males=GameObject.FindGameObjectsWithTag("male");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject male in males)
 		{
-			malecanvas="/MaleCharacter/"+gg1.name+"/canvas";
+			malecanvas="/MaleCharacter/"+male.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(malecanvas);
 		
@@ -347,12 +347,12 @@ public class RPGbulletDestroy : MonoBehaviour {
   IEnumerator disablepizzacanvas(GameObject  tempP)
   {
   	yield return new WaitForSeconds(5.0f);
-  	GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("pizza");
+  	GameObject[] pizzas;
+		pizzas=GameObject.FindGameObjectsWithTag("pizza");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject pizza in pizzas)
 		{
-			pizzacanvas="/MaleCharacter/"+gg1.name+"/canvas";
+			pizzacanvas="/MaleCharacter/"+pizza.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(pizzacanvas);
 		
@@ -365,12 +365,12 @@ public class RPGbulletDestroy : MonoBehaviour {
   IEnumerator disablegirlcanvas(GameObject tempgirl)
   {
   	yield return new WaitForSeconds(5.0f);
-  	GameObject[] gofaf1;
-		gofaf1=GameObject.FindGameObjectsWithTag("girl");
+  	GameObject[] girls;
+		girls=GameObject.FindGameObjectsWithTag("girl");
 		
-		foreach(GameObject gg1 in gofaf1)
+		foreach(GameObject girl in girls)
 		{
-			girlcanvas="/GirlCharacter/"+gg1.name+"/canvas";
+			girlcanvas="/GirlCharacter/"+girl.name+"/canvas";
 		
 			GameObject mgo=GameObject.Find(girlcanvas);
 		

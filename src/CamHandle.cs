@@ -10,7 +10,7 @@ public class CamHandle : MonoBehaviour
 	float heightDamping = 2.0f;
 	private Transform	car;
 	private bool		checklook;
-	private int			ItsFolt;
+	private int			angleOffset;
 
 	void Start ()
 	{
@@ -35,7 +35,7 @@ public class CamHandle : MonoBehaviour
 		if (!car)
 			return;
 
-		float wantedRotationAngle = car.eulerAngles.y+ItsFolt;
+		float wantedRotationAngle = car.eulerAngles.y+angleOffset;
 		float wantedHeight = car.position.y + height;
 
 		float currentRotationAngle = transform.eulerAngles.y;
@@ -66,7 +66,7 @@ public class CamHandle : MonoBehaviour
 
 	/// <summary>
 	/// Reads the chosen index 0 to 13; other values leave target and settings unchanged. Index 0
-	/// keeps the last distance and height, and 12 and 13 keep the last ItsFolt.
+	/// keeps the last distance and height, and 12 and 13 keep the last angleOffset.
 	/// </summary>
 	public void ChangeCar ()
 	{
@@ -78,7 +78,7 @@ public class CamHandle : MonoBehaviour
 			car = transform.Find ("/MainPlayer").transform;
 			PlayerCam.enabled = true;
 			NormalCam.enabled = false;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 1) {
 			checklook = true;
 			car = transform.Find ("/FIRE_TRUCK_1").transform;
@@ -86,7 +86,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 2) {
 			checklook = true;
 			car = transform.Find ("/Car_Yellow_1").transform;
@@ -94,7 +94,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 3) {
 			checklook = true;
 			car = transform.Find ("/AMBULANCE_1").transform;
@@ -102,7 +102,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 4) {
 			checklook = true;
 			car = transform.Find ("/POLICE_CAR_1").transform;
@@ -110,7 +110,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 5) {
 			checklook = true;
 			car = transform.Find ("/Taxi_1").transform;
@@ -118,7 +118,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 6) {
 			checklook = true;
 			car = transform.Find ("/Car_Blue_1").transform;
@@ -126,7 +126,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 7) {
 			checklook = true;
 			car = transform.Find ("/Car_Green_1").transform;
@@ -134,7 +134,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 8) {
 			checklook = true;
 			car = transform.Find ("/SchoolBus_1").transform;
@@ -142,7 +142,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 9) {
 			checklook = true;
 			car = transform.Find ("/Tank").transform;
@@ -150,7 +150,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.65f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 10) {
 			checklook = false;
 			NormalCam.transform.rotation = Quaternion.Euler (0,0, 0);
@@ -159,7 +159,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.45f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 11) {
 			checklook = true;
 			NormalCam.transform.rotation = Quaternion.Euler (0,0, 0);
@@ -168,7 +168,7 @@ public class CamHandle : MonoBehaviour
 			height = 0.35f;
 			PlayerCam.enabled = false;
 			NormalCam.enabled = true;
-			ItsFolt = 0;
+			angleOffset = 0;
 		} else if (selectcar == 12) {
 			checklook = true;
 			NormalCam.transform.rotation = Quaternion.Euler (0,0, 0);

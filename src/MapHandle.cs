@@ -108,13 +108,13 @@ public class MapHandle : MonoBehaviour {
 				TempStear -= 0.25f;
 			}
 			
-			int Indexx1 = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
+			int selectcar = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
 			// Choice 10 is the bike; steering is only pushed to BikeDrive for that vehicle.
-			if(Indexx1 == 10)
+			if(selectcar == 10)
 			{
-				GameObject go3 = GameObject.Find("Bike");
-				BikeDrive cs3 = go3.GetComponent<BikeDrive>();
-				cs3.UserSteer = TempStear;
+				GameObject ourcar = GameObject.Find("Bike");
+				BikeDrive mycar = ourcar.GetComponent<BikeDrive>();
+				mycar.UserSteer = TempStear;
 			}
 		}
 		else if(IsRight)
@@ -124,21 +124,21 @@ public class MapHandle : MonoBehaviour {
 				TempStear += 0.25f;
 			}
 			
-			int Indexx1 = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
-			if(Indexx1 == 10)
+			int selectcar = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
+			if(selectcar == 10)
 			{
-				GameObject go3 = GameObject.Find("Bike");
-				BikeDrive cs3 = go3.GetComponent<BikeDrive>();
-				cs3.UserSteer = TempStear;
+				GameObject ourcar = GameObject.Find("Bike");
+				BikeDrive mycar = ourcar.GetComponent<BikeDrive>();
+				mycar.UserSteer = TempStear;
 			}
 		}
 		else{
-			int Indexx1 = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
-			if(Indexx1 == 10)
+			int selectcar = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
+			if(selectcar == 10)
 			{
-				GameObject go3 = GameObject.Find("Bike");
-				BikeDrive cs3 = go3.GetComponent<BikeDrive>();
-				cs3.UserSteer = 0f;
+				GameObject ourcar = GameObject.Find("Bike");
+				BikeDrive mycar = ourcar.GetComponent<BikeDrive>();
+				mycar.UserSteer = 0f;
 			}
 			TempStear = 0f;
 		}
@@ -152,8 +152,8 @@ public class MapHandle : MonoBehaviour {
 	/// </summary>
 	public void ChangePlayer()
 	{
-		int Indexx = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
-		if(Indexx == 0)
+		int selectcar = PlayerPrefs.GetInt("VICECITY_ChoosedVehicle");
+		if(selectcar == 0)
 		{
 			PLAYER = GameObject.Find("MainPlayer");
 			
@@ -172,7 +172,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 1)
+		else if(selectcar == 1)
 		{
 			PLAYER = GameObject.Find("FIRE_TRUCK_1");
 
@@ -191,7 +191,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 2)
+		else if(selectcar == 2)
 		{
 			PLAYER = GameObject.Find("Car_Yellow_1");
 
@@ -210,7 +210,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 3)
+		else if(selectcar == 3)
 		{
 			PLAYER = GameObject.Find("AMBULANCE_1");
 
@@ -229,7 +229,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 4)
+		else if(selectcar == 4)
 		{
 			PLAYER = GameObject.Find("POLICE_CAR_1");
 
@@ -248,7 +248,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 5)
+		else if(selectcar == 5)
 		{
 			PLAYER = GameObject.Find("Taxi_1");
 
@@ -267,7 +267,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 6)
+		else if(selectcar == 6)
 		{
 			PLAYER = GameObject.Find("Car_Blue_1");
 
@@ -286,7 +286,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 7)
+		else if(selectcar == 7)
 		{
 			PLAYER = GameObject.Find("Car_Green_1");
 
@@ -305,7 +305,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 8)
+		else if(selectcar == 8)
 		{
 			PLAYER = GameObject.Find("SchoolBus_1");
 
@@ -324,7 +324,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 9)
+		else if(selectcar == 9)
 		{
 			PLAYER = GameObject.Find("Tank");
 
@@ -343,7 +343,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 10)
+		else if(selectcar == 10)
 		{
 			PLAYER = GameObject.Find("Bike");
 
@@ -362,7 +362,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 11)
+		else if(selectcar == 11)
 		{
 			PLAYER = GameObject.Find("Spot_Bike_1");
 
@@ -381,7 +381,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(false);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 12)
+		else if(selectcar == 12)
 		{
 			PLAYER = GameObject.Find("FlyingGreenCar_4");
 
@@ -400,7 +400,7 @@ public class MapHandle : MonoBehaviour {
 			ArowObject[12].SetActive(true);
 			ArowObject[13].SetActive(false);
 		}
-		else if(Indexx == 13)
+		else if(selectcar == 13)
 		{
 			PLAYER = GameObject.Find("FlyingAmericanCar_4");
 

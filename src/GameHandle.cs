@@ -1031,7 +1031,7 @@ public class GameHandle : MonoBehaviour {
 									// NullReferenceException at the parenting step.
 									GameObject bgirl    = GameObject.Find("GirlCharacter");
 									GameObject bmale    = GameObject.Find("MaleCharacter");
-			                    	GameObject bporice  = GameObject.Find("police");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    // Resources.Load needs a prefab named whiteGirl in a Resources
 				                    // folder; if it returns null, Instantiate throws. The clone
 				                    // takes this object's rotation, not the prefab's.
@@ -1071,7 +1071,7 @@ public class GameHandle : MonoBehaviour {
 				                    GameObject police1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    police1.name        = police1.name.Replace("FatPoliceMan(Clone)", "police1");
-									police1.gameObject.transform.parent = bporice.transform;
+									police1.gameObject.transform.parent = bpolice.transform;
 
 									// Vehicles this stage does not use are switched off. An
 									// inactive object cannot be found again with GameObject.Find,
@@ -1130,7 +1130,7 @@ public class GameHandle : MonoBehaviour {
 
 									GameObject sgirl2    = GameObject.Find("GirlCharacter");
 									GameObject smale2    = GameObject.Find("MaleCharacter");
-			                    	GameObject sporice2  = GameObject.Find("police");
+			                    	GameObject spolice2  = GameObject.Find("police");
 				                    GameObject girl23    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    girl23.name          = girl23.name.Replace("whiteGirl(Clone)", "girl");
@@ -1159,7 +1159,7 @@ public class GameHandle : MonoBehaviour {
 				                    GameObject police28  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint8,
 				                    		transform.rotation);
 				                    police28.name        = police28.name.Replace("FatPoliceMan(Clone)", "police1");
-									police28.gameObject.transform.parent = sporice2.transform;
+									police28.gameObject.transform.parent = spolice2.transform;
 
 				    }else if(levelValue == 3){
 									// Stage 3 needs 3 kills in 180 s. It uses the stage 1 layout

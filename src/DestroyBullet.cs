@@ -365,7 +365,7 @@ string girlname;
 {
 girlname="GirlCharacter/"+tempgirl.name;
         GameObject go2 = GameObject.Find(girlname);
-       WanderGirl wg= go2.GetComponent<WanderGirl>() as WanderGirl;
+       WanderGirl wg= go2.GetComponent<WanderGirl>();
 	 tempgirl.GetComponent <Animation> ().CrossFade ("run");
 	 // Run speed 0.9 against walk speed 0.4, roughly 2.25 times faster.
 	 wg.speed=0.9f;
@@ -378,7 +378,7 @@ IEnumerator malerun()
 {
 MyName="MaleCharacter/"+tempmale.name;
         GameObject go2 = GameObject.Find(MyName);
-       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+       WanderMale wm= go2.GetComponent<WanderMale>();
 	 tempmale.GetComponent <Animation> ().CrossFade ("run");
 	 wm.speed=0.9f;
 	 yield return new WaitForSeconds(20.0f);
@@ -389,7 +389,7 @@ IEnumerator pizzarun()
 {
 MyName="MaleCharacter/"+temppizza.name;
         GameObject go2 = GameObject.Find(MyName);
-       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+       WanderMale wm= go2.GetComponent<WanderMale>();
 	 temppizza.GetComponent <Animation> ().CrossFade ("run");
 	 wm.speed=0.9f;
 	 yield return new WaitForSeconds(20.0f);

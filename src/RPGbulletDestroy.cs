@@ -384,7 +384,7 @@ public class RPGbulletDestroy : MonoBehaviour {
 {
 girlname="GirlCharacter/"+tempgirl.name;
         GameObject go2 = GameObject.Find(girlname);
-       WanderGirl wg= go2.GetComponent<WanderGirl>() as WanderGirl;
+       WanderGirl wg= go2.GetComponent<WanderGirl>();
 	 tempgirl.GetComponent <Animation> ().CrossFade ("run");
 	 wg.speed=0.9f;
 	 // Rocket victims run for 25 s, compared with 20 s for bullets.
@@ -397,7 +397,7 @@ IEnumerator malerun()
 {
 MyName="MaleCharacter/"+tempmale.name;
         GameObject go2 = GameObject.Find(MyName);
-       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+       WanderMale wm= go2.GetComponent<WanderMale>();
 	 tempmale.GetComponent <Animation> ().CrossFade ("run");
 	 wm.speed=0.9f;
 	 yield return new WaitForSeconds(25.0f);
@@ -408,7 +408,7 @@ IEnumerator pizzarun()
 {
 MyName="MaleCharacter/"+temppizza.name;
         GameObject go2 = GameObject.Find(MyName);
-       WanderMale wm= go2.GetComponent<WanderMale>() as WanderMale;
+       WanderMale wm= go2.GetComponent<WanderMale>();
 	 temppizza.GetComponent <Animation> ().CrossFade ("run");
 	 wm.speed=0.9f;
 	 yield return new WaitForSeconds(25.0f);

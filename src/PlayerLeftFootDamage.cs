@@ -58,8 +58,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 		if(col.gameObject.tag == "male" && col.GetComponent<MaleFightControl>().MaleHealth > 4){
 			tempmale = col.gameObject;
 			MyName = "MaleCharacter/"+col.gameObject.name;
-			GameObject cr1 = GameObject.Find(MyName);
-			MaleFightControl pc = cr1.GetComponent<MaleFightControl>();
+			GameObject male = GameObject.Find(MyName);
+			MaleFightControl pc = male.GetComponent<MaleFightControl>();
 			
 			malecanvas = "/MaleCharacter/"+col.gameObject.name+"/canvas";
 			GameObject canvasg = GameObject.Find(malecanvas);
@@ -79,22 +79,22 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			
 			// Runs on the victim's walker with its own target, so a fatal hit stops this victim's
 			// runs only, not an earlier victim's.
-			cr1.GetComponent<WanderMale>().StartCoroutine(maleanim(col.gameObject));
+			male.GetComponent<WanderMale>().StartCoroutine(maleanim(col.gameObject));
 			// Death is at 3 or less rather than 0. With 20 damage per kick, a victim starting at
 			// 100 falls on the fifth kick (100 to 0).
 			if(pc.MaleHealth<=3){
-				cr1.GetComponent<WanderMale>().StopAllCoroutines();
+				male.GetComponent<WanderMale>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				// Raising health to 4 puts it above the death threshold, so a further trigger
 				// before destruction does not count a second kill.
 				pc.MaleHealth=4;
 				// Freezing the body and removing its collider keeps the corpse still and stops it
 				// from taking more kicks during the 3 second delay before it is destroyed.
-				cr1.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
-				cr1.GetComponent<Rigidbody>().useGravity = false;
-				WanderMale wd = cr1.GetComponent<WanderMale>();
+				male.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+				male.GetComponent<Rigidbody>().useGravity = false;
+				WanderMale wd = male.GetComponent<WanderMale>();
 				wd.enabled=false;
-				Destroy(cr1.GetComponent<CapsuleCollider>());
+				Destroy(male.GetComponent<CapsuleCollider>());
 				GameHandle.KILL_TARGET +=1;
 				// Money spawns 0.1 above the victim's position, at the victim's x and z.
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
@@ -108,8 +108,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			// not replace it.
 			temppizza = col.gameObject;
 			MyName = "MaleCharacter/"+col.gameObject.name;
-			GameObject cr1 = GameObject.Find(MyName);
-			MaleFightControl pc = cr1.GetComponent<MaleFightControl>();
+			GameObject pizza = GameObject.Find(MyName);
+			MaleFightControl pc = pizza.GetComponent<MaleFightControl>();
 			
 			col.GetComponent<Animation>().CrossFade("receive_punch");
 			pc.MaleTakeDamage(20);
@@ -124,17 +124,17 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			BGSound see = bso.GetComponent<BGSound>();
 			see.ManHitPlay();
 
-			cr1.GetComponent<WanderMale>().StartCoroutine(pizzaanim(col.gameObject));
+			pizza.GetComponent<WanderMale>().StartCoroutine(pizzaanim(col.gameObject));
 			if(pc.MaleHealth<=3){
-				cr1.GetComponent<WanderMale>().StopAllCoroutines();
+				pizza.GetComponent<WanderMale>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				pc.MaleHealth=4;
-				cr1.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
-				cr1.GetComponent<Rigidbody>().useGravity = false;
-				WanderMale wd = cr1.GetComponent<WanderMale>();
+				pizza.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+				pizza.GetComponent<Rigidbody>().useGravity = false;
+				WanderMale wd = pizza.GetComponent<WanderMale>();
 				wd.enabled=false;
 				GameHandle.KILL_TARGET +=1;
-				Destroy(cr1.GetComponent<CapsuleCollider>());
+				Destroy(pizza.GetComponent<CapsuleCollider>());
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
 				GameObject moneymale = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
 				Destroy(col.gameObject,3f);
@@ -145,8 +145,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			// girlanim is handed its own girl, so a later girl hit does not redirect it.
 			tempgirl=col.gameObject;
 			girlname = "GirlCharacter/"+col.gameObject.name;
-			GameObject cr2 = GameObject.Find(girlname);
-			GirlFightControl pp = cr2.GetComponent<GirlFightControl>();
+			GameObject girl = GameObject.Find(girlname);
+			GirlFightControl pp = girl.GetComponent<GirlFightControl>();
 
 
 			col.GetComponent<Animation>().CrossFade("receive_punch");
@@ -162,16 +162,16 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 			see.GirlHitPlay();
 
 
-			cr2.GetComponent<WanderGirl>().StartCoroutine(girlanim(col.gameObject));
+			girl.GetComponent<WanderGirl>().StartCoroutine(girlanim(col.gameObject));
 			if(pp.GirlHealth<=3){
-				cr2.GetComponent<WanderGirl>().StopAllCoroutines();
+				girl.GetComponent<WanderGirl>().StopAllCoroutines();
 				col.GetComponent<Animation>().Play("death");
 				pp.GirlHealth=4;
-				cr2.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
-				cr2.GetComponent<Rigidbody>().useGravity = false;
-				WanderGirl wd1 = cr2.GetComponent<WanderGirl>();
+				girl.GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
+				girl.GetComponent<Rigidbody>().useGravity = false;
+				WanderGirl wd1 = girl.GetComponent<WanderGirl>();
 				wd1.enabled=false;
-				Destroy(cr2.GetComponent<CapsuleCollider>());
+				Destroy(girl.GetComponent<CapsuleCollider>());
 				GameHandle.KILL_TARGET +=1;
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
 				GameObject moneygirl = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
@@ -181,8 +181,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 		}
 		else if(col.gameObject.tag == "police"){
 			policename = "police/"+col.gameObject.name;
-			GameObject cr3 = GameObject.Find(policename);
-			PoliceFightControl ww = cr3.GetComponent<PoliceFightControl>();
+			GameObject police = GameObject.Find(policename);
+			PoliceFightControl ww = police.GetComponent<PoliceFightControl>();
 			
 			// Police take 8 per kick instead of 20, so they need more hits to drop.
 			col.GetComponent<Animation>().Play("receive_punch");
@@ -203,8 +203,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 				col.gameObject.GetComponent<Rigidbody>().useGravity=false;
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
 				GameObject moneygirl = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
-				cr3.GetComponent<Collider>().enabled=false;
-				cr3.GetComponent<CapsuleCollider>().enabled=false;
+				police.GetComponent<Collider>().enabled=false;
+				police.GetComponent<CapsuleCollider>().enabled=false;
 				GameHandle.KILL_TARGET +=1;
 				// Police are destroyed at once, unlike civilians who linger for 3 seconds, so the
 				// death animation may not be seen.
@@ -219,8 +219,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 	IEnumerator girlanim(GameObject tempgirl) {
 		yield return new WaitForSeconds(0.5f);
 		girlname = "GirlCharacter/"+tempgirl.name;
-		GameObject cr7 = GameObject.Find(girlname);
-		WanderGirl waa = cr7.GetComponent<WanderGirl>();
+		GameObject girl = GameObject.Find(girlname);
+		WanderGirl waa = girl.GetComponent<WanderGirl>();
 		tempgirl.GetComponent<Animation>().Stop("walk");
 		tempgirl.GetComponent<Animation>().CrossFade("run");
 		waa.speed = 0.9f;
@@ -234,8 +234,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 	IEnumerator maleanim(GameObject tempmale) {
 		yield return new WaitForSeconds(0.5f);
 		MyName = "MaleCharacter/"+tempmale.name;
-		GameObject cr7 = GameObject.Find(MyName);
-		WanderMale waa = cr7.GetComponent<WanderMale>();
+		GameObject male = GameObject.Find(MyName);
+		WanderMale waa = male.GetComponent<WanderMale>();
 		tempmale.GetComponent<Animation>().Stop("walk");
 		tempmale.GetComponent<Animation>().CrossFade("run");
 		waa.speed=0.9f;
@@ -249,8 +249,8 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 	IEnumerator pizzaanim(GameObject temppizza) {
 		yield return new WaitForSeconds(0.5f);
 		MyName = "MaleCharacter/"+temppizza.name;
-		GameObject cr7 = GameObject.Find(MyName);
-		WanderMale waa = cr7.GetComponent<WanderMale>();
+		GameObject pizza = GameObject.Find(MyName);
+		WanderMale waa = pizza.GetComponent<WanderMale>();
 		temppizza.GetComponent<Animation>().Stop("walk");
 		temppizza.GetComponent<Animation>().CrossFade("run");
 		waa.speed=0.9f;

@@ -42,8 +42,8 @@ public class police_carhealth : MonoBehaviour {
 
 			policename = "/police/"+gameObject.name;
 
-			GameObject cr3 = GameObject.Find(policename);
-			PoliceFightControl ww = cr3.GetComponent<PoliceFightControl>();
+			GameObject police = GameObject.Find(policename);
+			PoliceFightControl ww = police.GetComponent<PoliceFightControl>();
 			ww.PoliceTakeDamage(8);
 		}
 	}

@@ -1128,38 +1128,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go22          = GameObject.Find("HeliCopter_1");
 									go22.SetActive(false);
 
-									GameObject sgirl2    = GameObject.Find("GirlCharacter");
-									GameObject smale2    = GameObject.Find("MaleCharacter");
-			                    	GameObject spolice2  = GameObject.Find("police");
+									GameObject bgirl    = GameObject.Find("GirlCharacter");
+									GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject girl23    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    girl23.name          = girl23.name.Replace("whiteGirl(Clone)", "girl");
-				                    girl23.gameObject.transform.parent = sgirl2.transform;
+				                    girl23.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject girl242    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint9,
 				                    		transform.rotation);
 				                    girl242.name          = girl242.name.Replace("RedGirl(Clone)","girl2");
-									girl242.gameObject.transform.parent = sgirl2.transform;
+									girl242.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject male25    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    male25.name          = male25.name.Replace("RedMale(Clone)", "male");
-									male25.gameObject.transform.parent = smale2.transform;
+									male25.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject male26    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint7,
 				                    		transform.rotation);
 				                    male26.name          = male26.name.Replace("GreenMale(Clone)","male1");
-									male26.gameObject.transform.parent = smale2.transform;
+									male26.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject male27    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint6,
 				                    		transform.rotation);
 				                    male27.name          = male27.name.Replace("pizzaMale(Clone)", "male2");
-									male27.gameObject.transform.parent = smale2.transform;
+									male27.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject police28  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint8,
 				                    		transform.rotation);
 				                    police28.name        = police28.name.Replace("FatPoliceMan(Clone)", "police1");
-									police28.gameObject.transform.parent = spolice2.transform;
+									police28.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 3){
 									// Stage 3 needs 3 kills in 180 s. It uses the stage 1 layout
@@ -1187,38 +1187,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go21          = GameObject.Find("HeliCopter_1");
 									go21.SetActive(false);
 
-		                            GameObject bgirl3    = GameObject.Find("GirlCharacter");
-			  						GameObject bmale3    = GameObject.Find("MaleCharacter");
-			                    	GameObject bpolice3  = GameObject.Find("police");
+		                            GameObject bgirl    = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject girl3    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    girl3.name          = girl3.name.Replace("whiteGirl(Clone)", "girl");
-				                    girl3.gameObject.transform.parent = bgirl3.transform;
+				                    girl3.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject girl4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    girl4.name          = girl4.name.Replace("RedGirl(Clone)","girl2");
-									girl4.gameObject.transform.parent = bgirl3.transform;
+									girl4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject male5    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    male5.name          = male5.name.Replace("RedMale(Clone)", "male");
-									male5.gameObject.transform.parent = bmale3.transform;
+									male5.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject male6    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    male6.name          = male6.name.Replace("GreenMale(Clone)","male1");
-									male6.gameObject.transform.parent = bmale3.transform;
+									male6.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject male7    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    male7.name          = male7.name.Replace("pizzaMale(Clone)", "male2");
-									male7.gameObject.transform.parent = bmale3.transform;
+									male7.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject police8  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    police8.name        = police8.name.Replace("FatPoliceMan(Clone)", "police1");
-									police8.gameObject.transform.parent = bpolice3.transform;
+									police8.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 4){
 									// Stage 4 needs 4 kills in 240 s. FlyingGreenCar_4 is left
@@ -1245,38 +1245,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go3297          = GameObject.Find("HeliCopter_1");
 									go3297.SetActive(false);
 
-									GameObject go3300_1      = GameObject.Find("GirlCharacter");
-									GameObject go3300_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go3300_3  = GameObject.Find("police");
+									GameObject bgirl      = GameObject.Find("GirlCharacter");
+									GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go3300_4		= (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go3300_4.name          = go3300_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go3300_4.gameObject.transform.parent = go3300_1.transform;
+				                    go3300_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go3300_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go3300_5.name          = go3300_5.name.Replace("RedGirl(Clone)","girl2");
-									go3300_5.gameObject.transform.parent = go3300_1.transform;
+									go3300_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go3301    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go3301.name          = go3301.name.Replace("RedMale(Clone)", "male");
-									go3301.gameObject.transform.parent = go3300_2.transform;
+									go3301.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go3302    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go3302.name          = go3302.name.Replace("GreenMale(Clone)","male1");
-									go3302.gameObject.transform.parent = go3300_2.transform;
+									go3302.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go3303    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go3303.name          = go3303.name.Replace("pizzaMale(Clone)", "male2");
-									go3303.gameObject.transform.parent = go3300_2.transform;
+									go3303.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go3304  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go3304.name        = go3304.name.Replace("FatPoliceMan(Clone)", "police1");
-									go3304.gameObject.transform.parent = go3300_3.transform;
+									go3304.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 5){
 									// Stage 5 needs 4 kills in 240 s, with the same setup as stage
@@ -1302,38 +1302,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go15937          = GameObject.Find("HeliCopter_1");
 									go15937.SetActive(false);
 
-									GameObject go15930_1      = GameObject.Find("GirlCharacter");
-			  						GameObject go15930_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go15930_3  = GameObject.Find("police");
+									GameObject bgirl      = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go15930_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go15930_4.name          = go15930_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go15930_4.gameObject.transform.parent = go15930_1.transform;
+				                    go15930_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go15930_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go15930_5.name          = go15930_5.name.Replace("RedGirl(Clone)","girl2");
-									go15930_5.gameObject.transform.parent = go15930_1.transform;
+									go15930_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go15931_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go15931_1.name          = go15931_1.name.Replace("RedMale(Clone)", "male");
-									go15931_1.gameObject.transform.parent = go15930_2.transform;
+									go15931_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15931_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go15931_2.name          = go15931_2.name.Replace("GreenMale(Clone)","male1");
-									go15931_2.gameObject.transform.parent = go15930_2.transform;
+									go15931_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15931_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go15931_3.name          = go15931_3.name.Replace("pizzaMale(Clone)", "male2");
-									go15931_3.gameObject.transform.parent = go15930_2.transform;
+									go15931_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15931_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go15931_4.name        = go15931_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go15931_4.gameObject.transform.parent = go15930_3.transform;
+									go15931_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 6){
 									// Stage 6 needs 5 kills in 240 s. Spot_Bike_1 is not hidden
@@ -1357,38 +1357,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go15946          = GameObject.Find("HeliCopter_1");
 									go15946.SetActive(false);
 
-									GameObject go15939_1      = GameObject.Find("GirlCharacter");
-			  						GameObject go15939_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go15939_3  = GameObject.Find("police");
+									GameObject bgirl      = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go15939_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go15939_4.name          = go15939_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go15939_4.gameObject.transform.parent = go15939_1.transform;
+				                    go15939_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go15939_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go15939_5.name          = go15939_5.name.Replace("RedGirl(Clone)","girl2");
-									go15939_5.gameObject.transform.parent = go15939_1.transform;
+									go15939_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go15940_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go15940_1.name          = go15940_1.name.Replace("RedMale(Clone)", "male");
-									go15940_1.gameObject.transform.parent = go15939_2.transform;
+									go15940_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15940_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go15940_2.name          = go15940_2.name.Replace("GreenMale(Clone)","male1");
-									go15940_2.gameObject.transform.parent = go15939_2.transform;
+									go15940_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15940_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go15940_3.name          = go15940_3.name.Replace("pizzaMale(Clone)", "male2");
-									go15940_3.gameObject.transform.parent = go15939_2.transform;
+									go15940_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15940_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go15940_4.name        = go15940_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go15940_4.gameObject.transform.parent = go15939_3.transform;
+									go15940_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 7){
 									// Stage 7 needs 5 kills in 300 s. Bike and Tank stay active
@@ -1411,38 +1411,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go15911          = GameObject.Find("HeliCopter_1");
 									go15911.SetActive(false);
 
-									GameObject go1594_1      = GameObject.Find("GirlCharacter");
-			  						GameObject go1594_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go1594_3  = GameObject.Find("police");
+									GameObject bgirl      = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go1594_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go1594_4.name          = go1594_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go1594_4.gameObject.transform.parent = go1594_1.transform;
+				                    go1594_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go1594_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go1594_5.name          = go1594_5.name.Replace("RedGirl(Clone)","girl2");
-									go1594_5.gameObject.transform.parent = go1594_1.transform;
+									go1594_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go1595_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go1595_1.name          = go1595_1.name.Replace("RedMale(Clone)", "male");
-									go1595_1.gameObject.transform.parent = go1594_2.transform;
+									go1595_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go1595_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go1595_2.name          = go1595_2.name.Replace("GreenMale(Clone)","male1");
-									go1595_2.gameObject.transform.parent = go1594_2.transform;
+									go1595_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go1595_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go1595_3.name          = go1595_3.name.Replace("pizzaMale(Clone)", "male2");
-									go1595_3.gameObject.transform.parent = go1594_2.transform;
+									go1595_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go1595_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go1595_4.name        = go1595_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go1595_4.gameObject.transform.parent = go1594_3.transform;
+									go1595_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 8){
 									// Stage 8 needs 6 kills in 300 s, with the same seven hidden
@@ -1464,38 +1464,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go168          = GameObject.Find("HeliCopter_1");
 									go168.SetActive(false);
 
-									GameObject go162_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go162_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go162_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go162_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go162_4.name          = go162_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go162_4.gameObject.transform.parent = go162_1.transform;
+				                    go162_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go162_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go162_5.name          = go162_5.name.Replace("RedGirl(Clone)","girl2");
-									go162_5.gameObject.transform.parent = go162_1.transform;
+									go162_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go163_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go163_1.name          = go163_1.name.Replace("RedMale(Clone)", "male");
-									go163_1.gameObject.transform.parent = go162_2.transform;
+									go163_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go163_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go163_2.name          = go163_2.name.Replace("GreenMale(Clone)","male1");
-									go163_2.gameObject.transform.parent = go162_2.transform;
+									go163_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go163_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go163_3.name          = go163_3.name.Replace("pizzaMale(Clone)", "male2");
-									go163_3.gameObject.transform.parent = go162_2.transform;
+									go163_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go163_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go163_4.name        = go163_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go163_4.gameObject.transform.parent = go162_3.transform;
+									go163_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 9){
 									// Stage 9 needs 6 kills in 300 s, with the same setup as stage
@@ -1517,38 +1517,38 @@ public class GameHandle : MonoBehaviour {
 									GameObject go16524          = GameObject.Find("HeliCopter_1");
 									go16524.SetActive(false);
 
-									GameObject go16518_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go16518_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go16518_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go16518_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go16518_4.name          = go16518_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go16518_4.gameObject.transform.parent = go16518_1.transform;
+				                    go16518_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go16518_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go16518_5.name          = go16518_5.name.Replace("RedGirl(Clone)","girl2");
-									go16518_5.gameObject.transform.parent = go16518_1.transform;
+									go16518_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go16519_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go16519_1.name          = go16519_1.name.Replace("RedMale(Clone)", "male");
-									go16519_1.gameObject.transform.parent = go16518_2.transform;
+									go16519_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go16519_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go16519_2.name          = go16519_2.name.Replace("GreenMale(Clone)","male1");
-									go16519_2.gameObject.transform.parent = go16518_2.transform;
+									go16519_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go16519_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go16519_3.name          = go16519_3.name.Replace("pizzaMale(Clone)", "male2");
-									go16519_3.gameObject.transform.parent = go16518_2.transform;
+									go16519_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go16519_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go16519_4.name        = go16519_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go16519_4.gameObject.transform.parent = go16518_3.transform;
+									go16519_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 10){
 									// Stage 10 needs 7 kills in 360 s. A second policeman is added
@@ -1570,45 +1570,45 @@ public class GameHandle : MonoBehaviour {
 									GameObject go231          = GameObject.Find("HeliCopter_1");
 									go231.SetActive(false);
 
-									GameObject go19_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go19_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go19_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go19_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go19_4.name          = go19_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go19_4.gameObject.transform.parent = go19_1.transform;
+				                    go19_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go19_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go19_5.name          = go19_5.name.Replace("RedGirl(Clone)","girl2");
-									go19_5.gameObject.transform.parent = go19_1.transform;
+									go19_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go20_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go20_1.name          = go20_1.name.Replace("RedMale(Clone)", "male");
-									go20_1.gameObject.transform.parent = go19_2.transform;
+									go20_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go20_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go20_2.name          = go20_2.name.Replace("GreenMale(Clone)","male1");
-									go20_2.gameObject.transform.parent = go19_2.transform;
+									go20_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go20_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go20_3.name          = go20_3.name.Replace("pizzaMale(Clone)", "male2");
-									go20_3.gameObject.transform.parent = go19_2.transform;
+									go20_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go20_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go20_4.name        = go20_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go20_4.gameObject.transform.parent = go19_3.transform;
+									go20_4.gameObject.transform.parent = bpolice.transform;
 
 									// A second FatPoliceMan clone, named police2 so it differs
 									// from police1 in the same group.
 									GameObject go21_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go21_4.name        = go21_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go21_4.gameObject.transform.parent = go19_3.transform;
+									go21_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 11){
 									// Stage 11 needs 7 kills in 360 s. Spot_Bike_1 stays active
@@ -1628,43 +1628,43 @@ public class GameHandle : MonoBehaviour {
 									GameObject go227          = GameObject.Find("HeliCopter_1");
 									go227.SetActive(false);
 
-									GameObject go22_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go22_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go22_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go22_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go22_4.name          = go22_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go22_4.gameObject.transform.parent = go22_1.transform;
+				                    go22_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go22_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go22_5.name          = go22_5.name.Replace("RedGirl(Clone)","girl2");
-									go22_5.gameObject.transform.parent = go22_1.transform;
+									go22_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go23_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go23_1.name          = go23_1.name.Replace("RedMale(Clone)", "male");
-									go23_1.gameObject.transform.parent = go22_2.transform;
+									go23_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go23_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go23_2.name          = go23_2.name.Replace("GreenMale(Clone)","male1");
-									go23_2.gameObject.transform.parent = go22_2.transform;
+									go23_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go23_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go23_3.name          = go23_3.name.Replace("pizzaMale(Clone)", "male2");
-									go23_3.gameObject.transform.parent = go22_2.transform;
+									go23_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go23_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go23_4.name        = go23_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go23_4.gameObject.transform.parent = go22_3.transform;
+									go23_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go24_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go24_4.name        = go24_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go24_4.gameObject.transform.parent = go22_3.transform;
+									go24_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 12){
 
@@ -1686,43 +1686,43 @@ public class GameHandle : MonoBehaviour {
 									GameObject go29          = GameObject.Find("HeliCopter_1");
 									go29.SetActive(false);
 
-									GameObject go24_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go24_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go24_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go24_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go24_4.name          = go24_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go24_4.gameObject.transform.parent = go24_1.transform;
+				                    go24_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go24_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go24_5.name          = go24_5.name.Replace("RedGirl(Clone)","girl2");
-									go24_5.gameObject.transform.parent = go24_1.transform;
+									go24_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go25_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go25_1.name          = go25_1.name.Replace("RedMale(Clone)", "male");
-									go25_1.gameObject.transform.parent = go24_2.transform;
+									go25_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go25_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go25_2.name          = go25_2.name.Replace("GreenMale(Clone)","male1");
-									go25_2.gameObject.transform.parent = go24_2.transform;
+									go25_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go25_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go25_3.name          = go25_3.name.Replace("pizzaMale(Clone)", "male2");
-									go25_3.gameObject.transform.parent = go24_2.transform;
+									go25_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go26_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go26_4.name        = go26_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go26_4.gameObject.transform.parent = go24_3.transform;
+									go26_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go27_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go27_4.name        = go27_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go27_4.gameObject.transform.parent = go24_3.transform;
+									go27_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 13){
 									// Stage 13 needs 8 kills in 360 s. Car_Blue_1 stays active
@@ -1741,48 +1741,48 @@ public class GameHandle : MonoBehaviour {
 									GameObject go2711          = GameObject.Find("HeliCopter_1");
 									go2711.SetActive(false);
 
-									GameObject go25_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go25_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go25_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go25_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go25_4.name          = go25_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go25_4.gameObject.transform.parent = go25_1.transform;
+				                    go25_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go25_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go25_5.name          = go25_5.name.Replace("RedGirl(Clone)","girl2");
-									go25_5.gameObject.transform.parent = go25_1.transform;
+									go25_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go26_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go26_1.name          = go26_1.name.Replace("RedMale(Clone)", "male");
-									go26_1.gameObject.transform.parent = go25_2.transform;
+									go26_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go26_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go26_2.name          = go26_2.name.Replace("GreenMale(Clone)","male1");
-									go26_2.gameObject.transform.parent = go25_2.transform;
+									go26_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go26_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go26_3.name          = go26_3.name.Replace("pizzaMale(Clone)", "male2");
-									go26_3.gameObject.transform.parent = go25_2.transform;
+									go26_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go27_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go27_4.name        = go27_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go27_4.gameObject.transform.parent = go25_3.transform;
+									go27_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go28_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go28_4.name        = go28_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go28_4.gameObject.transform.parent = go25_3.transform;
+									go28_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go29_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go29_4.name        = go29_4.name.Replace("FatPoliceMan(Clone)", "police3");
-									go29_4.gameObject.transform.parent = go25_3.transform;
+									go29_4.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 14){
 									// Stage 14 needs 9 kills in 360 s. A third girl from the
@@ -1801,18 +1801,18 @@ public class GameHandle : MonoBehaviour {
 									GameObject go3051          = GameObject.Find("HeliCopter_1");
 									go3051.SetActive(false);
 
-									GameObject go26_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go26_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go26_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go26_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go26_1_4.name          = go26_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go26_1_4.gameObject.transform.parent = go26_1_1.transform;
+				                    go26_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go26_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go26_1_5.name          = go26_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go26_1_5.gameObject.transform.parent = go26_1_1.transform;
+									go26_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    // The second RedGirl clone is named girl3. With the same
 				                    // Replace target as the first, both clones would be called
@@ -1820,37 +1820,37 @@ public class GameHandle : MonoBehaviour {
 				                    GameObject go26_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go26_1_6.name          = go26_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go26_1_6.gameObject.transform.parent = go26_1_1.transform;
+									go26_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go27_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go27_1_1.name          = go27_1_1.name.Replace("RedMale(Clone)", "male");
-									go27_1_1.gameObject.transform.parent = go26_1_2.transform;
+									go27_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go27_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go27_1_2.name          = go27_1_2.name.Replace("GreenMale(Clone)","male1");
-									go27_1_2.gameObject.transform.parent = go26_1_2.transform;
+									go27_1_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go27_1_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go27_1_3.name          = go27_1_3.name.Replace("pizzaMale(Clone)", "male2");
-									go27_1_3.gameObject.transform.parent = go26_1_2.transform;
+									go27_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go28_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go28_1_4.name        = go28_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go28_1_4.gameObject.transform.parent = go26_1_3.transform;
+									go28_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go29_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go29_1_4.name        = go29_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go29_1_4.gameObject.transform.parent = go26_1_3.transform;
+									go29_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go29_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go29_1_5.name        = go29_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go29_1_5.gameObject.transform.parent = go26_1_3.transform;
+									go29_1_5.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 15){
 									// Stage 15 needs 9 kills in 360 s, with the same setup as
@@ -1868,53 +1868,53 @@ public class GameHandle : MonoBehaviour {
 									GameObject go341           = GameObject.Find("HeliCopter_1");
 									go341.SetActive(false);
 
-									GameObject go27_1_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go27_1_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go27_1_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go27_1_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go27_1_1_4.name          = go27_1_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go27_1_1_4.gameObject.transform.parent = go27_1_1_1.transform;
+				                    go27_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go27_1_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go27_1_1_5.name          = go27_1_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go27_1_1_5.gameObject.transform.parent = go27_1_1_1.transform;
+									go27_1_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go27_1_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go27_1_1_6.name          = go27_1_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go27_1_1_6.gameObject.transform.parent = go27_1_1_1.transform;
+									go27_1_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go28_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go28_1_1.name          = go28_1_1.name.Replace("RedMale(Clone)", "male");
-									go28_1_1.gameObject.transform.parent = go27_1_1_2.transform;
+									go28_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go28_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go28_1_2.name          = go28_1_2.name.Replace("GreenMale(Clone)","male1");
-									go28_1_2.gameObject.transform.parent = go27_1_1_2.transform;
+									go28_1_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go28_1_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go28_1_3.name          = go28_1_3.name.Replace("pizzaMale(Clone)", "male2");
-									go28_1_3.gameObject.transform.parent = go27_1_1_2.transform;
+									go28_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go29_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go29_1_4.name        = go29_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go29_1_4.gameObject.transform.parent = go27_1_1_3.transform;
+									go29_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go30_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go30_1_4.name        = go30_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go30_1_4.gameObject.transform.parent = go27_1_1_3.transform;
+									go30_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go30_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go30_1_5.name        = go30_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go30_1_5.gameObject.transform.parent = go27_1_1_3.transform;
+									go30_1_5.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 16){
 									// Stage 16 needs 10 kills in 360 s. Only Taxi_1, Car_Green_1
@@ -1929,53 +1929,53 @@ public class GameHandle : MonoBehaviour {
 									GameObject go331_1           = GameObject.Find("SchoolBus_1");
 									go331_1.SetActive(false);
 
-									GameObject go31_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go31_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go31_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go31_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go31_4.name          = go31_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go31_4.gameObject.transform.parent = go31_1.transform;
+				                    go31_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go31_5.name          = go31_5.name.Replace("RedGirl(Clone)","girl2");
-									go31_5.gameObject.transform.parent = go31_1.transform;
+									go31_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go31_6.name          = go31_6.name.Replace("RedGirl(Clone)","girl3");
-									go31_6.gameObject.transform.parent = go31_1.transform;
+									go31_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go32_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go32_1.name          = go32_1.name.Replace("RedMale(Clone)", "male");
-									go32_1.gameObject.transform.parent = go31_2.transform;
+									go32_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go32_2.name          = go32_2.name.Replace("GreenMale(Clone)","male1");
-									go32_2.gameObject.transform.parent = go31_2.transform;
+									go32_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go32_3.name          = go32_3.name.Replace("pizzaMale(Clone)", "male2");
-									go32_3.gameObject.transform.parent = go31_2.transform;
+									go32_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go33_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go33_4.name        = go33_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go33_4.gameObject.transform.parent = go31_3.transform;
+									go33_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go34_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go34_4.name        = go34_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go34_4.gameObject.transform.parent = go31_3.transform;
+									go34_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go35_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go35_5.name        = go35_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go35_5.gameObject.transform.parent = go31_3.transform;
+									go35_5.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 17){
 									// Stage 17 needs 10 kills in 360 s, with the same setup as
@@ -1989,53 +1989,53 @@ public class GameHandle : MonoBehaviour {
 									GameObject go381           = GameObject.Find("SchoolBus_1");
 									go381.SetActive(false);
 
-									GameObject go31_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go31_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go31_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go31_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go31_1_4.name          = go31_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go31_1_4.gameObject.transform.parent = go31_1_1.transform;
+				                    go31_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go31_1_5.name          = go31_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go31_1_5.gameObject.transform.parent = go31_1_1.transform;
+									go31_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go31_1_6.name          = go31_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go31_1_6.gameObject.transform.parent = go31_1_1.transform;
+									go31_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go32_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go32_1_1.name          = go32_1_1.name.Replace("RedMale(Clone)", "male");
-									go32_1_1.gameObject.transform.parent = go31_1_2.transform;
+									go32_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go32_1_2.name          = go32_1_2.name.Replace("GreenMale(Clone)","male1");
-									go32_1_2.gameObject.transform.parent = go31_1_2.transform;
+									go32_1_2.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_1_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go32_1_3.name          = go32_1_3.name.Replace("pizzaMale(Clone)", "male2");
-									go32_1_3.gameObject.transform.parent = go31_1_2.transform;
+									go32_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go33_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go33_1_4.name        = go33_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go33_1_4.gameObject.transform.parent = go31_1_3.transform;
+									go33_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go34_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go34_1_4.name        = go34_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go34_1_4.gameObject.transform.parent = go31_1_3.transform;
+									go34_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go35_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go35_1_5.name        = go35_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go35_1_5.gameObject.transform.parent = go31_1_3.transform;
+									go35_1_5.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 18){
 										// Stage 18 needs 11 kills in 360 s. A fourth male, male3,
@@ -2049,60 +2049,60 @@ public class GameHandle : MonoBehaviour {
 									GameObject go38_1           = GameObject.Find("SchoolBus_1");
 									go38_1.SetActive(false);
 
-									GameObject go31_1_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go31_1_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go31_1_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go31_1_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go31_1_1_4.name          = go31_1_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go31_1_1_4.gameObject.transform.parent = go31_1_1_1.transform;
+				                    go31_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_1_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go31_1_1_5.name          = go31_1_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go31_1_1_5.gameObject.transform.parent = go31_1_1_1.transform;
+									go31_1_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go31_1_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go31_1_1_6.name          = go31_1_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go31_1_1_6.gameObject.transform.parent = go31_1_1_1.transform;
+									go31_1_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go32_1_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go32_1_1_1.name          = go32_1_1_1.name.Replace("RedMale(Clone)", "male");
-									go32_1_1_1.gameObject.transform.parent = go31_1_1_2.transform;
+									go32_1_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_1_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go32_1_1_2.name          = go32_1_1_2.name.Replace("GreenMale(Clone)","male1");
-									go32_1_1_2.gameObject.transform.parent = go31_1_1_2.transform;
+									go32_1_1_2.gameObject.transform.parent = bmale.transform;
 
 									// The second GreenMale clone is named male3, so the two copies
 									// of the prefab keep separate names.
 									GameObject go32_1_1_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go32_1_1_3.name          = go32_1_1_3.name.Replace("GreenMale(Clone)","male3");
-									go32_1_1_3.gameObject.transform.parent = go31_1_1_2.transform;
+									go32_1_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go32_1_1_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go32_1_1_4.name          = go32_1_1_4.name.Replace("pizzaMale(Clone)", "male2");
-									go32_1_1_4.gameObject.transform.parent = go31_1_1_2.transform;
+									go32_1_1_4.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go33_1_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go33_1_1_4.name        = go33_1_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go33_1_1_4.gameObject.transform.parent = go31_1_1_3.transform;
+									go33_1_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go34_1_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go34_1_1_4.name        = go34_1_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go34_1_1_4.gameObject.transform.parent = go31_1_1_3.transform;
+									go34_1_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go35_1_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go35_1_1_5.name        = go35_1_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go35_1_1_5.gameObject.transform.parent = go31_1_1_3.transform;
+									go35_1_1_5.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 19){
 									// Stage 19 needs 11 kills in 420 s. SchoolBus_1 stays active,
@@ -2114,58 +2114,58 @@ public class GameHandle : MonoBehaviour {
 									GameObject go371          = GameObject.Find("Car_Green_1");
 									go371.SetActive(false);
 
-									GameObject go37_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go37_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go37_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go37_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go37_1_4.name          = go37_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go37_1_4.gameObject.transform.parent = go37_1_1.transform;
+				                    go37_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go37_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go37_1_5.name          = go37_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go37_1_5.gameObject.transform.parent = go37_1_1.transform;
+									go37_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go37_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go37_1_6.name          = go37_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go37_1_6.gameObject.transform.parent = go37_1_1.transform;
+									go37_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go38_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go38_1_1.name          = go38_1_1.name.Replace("RedMale(Clone)", "male");
-									go38_1_1.gameObject.transform.parent = go37_1_2.transform;
+									go38_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go38_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go38_1_2.name          = go38_1_2.name.Replace("GreenMale(Clone)","male1");
-									go38_1_2.gameObject.transform.parent = go37_1_2.transform;
+									go38_1_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go38_1_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go38_1_3.name          = go38_1_3.name.Replace("GreenMale(Clone)","male3");
-									go38_1_3.gameObject.transform.parent = go37_1_2.transform;
+									go38_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go38_1_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go38_1_4.name          = go38_1_4.name.Replace("pizzaMale(Clone)", "male2");
-									go38_1_4.gameObject.transform.parent = go37_1_2.transform;
+									go38_1_4.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go39_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go39_1_4.name        = go39_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go39_1_4.gameObject.transform.parent = go37_1_3.transform;
+									go39_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go40_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go40_1_4.name        = go40_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go40_1_4.gameObject.transform.parent = go37_1_3.transform;
+									go40_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go41_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go41_1_5.name        = go41_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go41_1_5.gameObject.transform.parent = go37_1_3.transform;
+									go41_1_5.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 20){
 									// Stage 20 needs 12 kills in 420 s. A fifth male, male4, from
@@ -2177,64 +2177,64 @@ public class GameHandle : MonoBehaviour {
 									GameObject go39          = GameObject.Find("Car_Green_1");
 									go39.SetActive(false);
 
-									GameObject go371_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go371_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go371_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go371_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go371_4.name          = go371_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go371_4.gameObject.transform.parent = go371_1.transform;
+				                    go371_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go371_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go371_5.name          = go371_5.name.Replace("RedGirl(Clone)","girl2");
-									go371_5.gameObject.transform.parent = go371_1.transform;
+									go371_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go371_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go371_6.name          = go371_6.name.Replace("RedGirl(Clone)","girl3");
-									go371_6.gameObject.transform.parent = go371_1.transform;
+									go371_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go381_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go381_1.name          = go381_1.name.Replace("RedMale(Clone)", "male");
-									go381_1.gameObject.transform.parent = go371_2.transform;
+									go381_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go381_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go381_2.name          = go381_2.name.Replace("GreenMale(Clone)","male1");
-									go381_2.gameObject.transform.parent = go371_2.transform;
+									go381_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go381_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go381_3.name          = go381_3.name.Replace("GreenMale(Clone)","male3");
-									go381_3.gameObject.transform.parent = go371_2.transform;
+									go381_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go381_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go381_4.name          = go381_4.name.Replace("pizzaMale(Clone)", "male2");
-									go381_4.gameObject.transform.parent = go371_2.transform;
+									go381_4.gameObject.transform.parent = bmale.transform;
 
 									// The second pizzaMale clone is named male4, apart from male2.
 									GameObject go381_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go381_4_1.name          = go381_4_1.name.Replace("pizzaMale(Clone)", "male4");
-									go381_4_1.gameObject.transform.parent = go371_2.transform;
+									go381_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go391_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go391_4.name        = go391_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go391_4.gameObject.transform.parent = go371_3.transform;
+									go391_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go401_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go401_4.name        = go401_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go401_4.gameObject.transform.parent = go371_3.transform;
+									go401_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go411_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go411_5.name        = go411_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go411_5.gameObject.transform.parent = go371_3.transform;
+									go411_5.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 21){
 									// Stage 21 needs 12 kills in 420 s, with the same setup as
@@ -2246,63 +2246,63 @@ public class GameHandle : MonoBehaviour {
 									GameObject go42_1         = GameObject.Find("Car_Green_1");
 									go42_1.SetActive(false);
 
-									GameObject go371_1_1     = GameObject.Find("GirlCharacter");
-			  						GameObject go371_1_2    = GameObject.Find("MaleCharacter");
-			                    	GameObject go371_1_3  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go371_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go371_1_4.name          = go371_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go371_1_4.gameObject.transform.parent = go371_1_1.transform;
+				                    go371_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go371_1_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go371_1_5.name          = go371_1_5.name.Replace("RedGirl(Clone)","girl2");
-									go371_1_5.gameObject.transform.parent = go371_1_1.transform;
+									go371_1_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go371_1_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go371_1_6.name          = go371_1_6.name.Replace("RedGirl(Clone)","girl3");
-									go371_1_6.gameObject.transform.parent = go371_1_1.transform;
+									go371_1_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go381_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go381_1_1.name          = go381_1_1.name.Replace("RedMale(Clone)", "male");
-									go381_1_1.gameObject.transform.parent = go371_1_2.transform;
+									go381_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go381_1_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go381_1_2.name          = go381_1_2.name.Replace("GreenMale(Clone)","male1");
-									go381_1_2.gameObject.transform.parent = go371_1_2.transform;
+									go381_1_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go381_1_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go381_1_3.name          = go381_1_3.name.Replace("GreenMale(Clone)","male3");
-									go381_1_3.gameObject.transform.parent = go371_1_2.transform;
+									go381_1_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go381_1_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go381_1_4.name          = go381_1_4.name.Replace("pizzaMale(Clone)", "male2");
-									go381_1_4.gameObject.transform.parent = go371_1_2.transform;
+									go381_1_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go381_1_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go381_1_4_1.name          = go381_1_4_1.name.Replace("pizzaMale(Clone)", "male4");
-									go381_1_4_1.gameObject.transform.parent = go371_1_2.transform;
+									go381_1_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go391_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go391_1_4.name        = go391_1_4.name.Replace("FatPoliceMan(Clone)", "police1");
-									go391_1_4.gameObject.transform.parent = go371_1_3.transform;
+									go391_1_4.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go401_1_4  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go401_1_4.name        = go401_1_4.name.Replace("FatPoliceMan(Clone)", "police2");
-									go401_1_4.gameObject.transform.parent = go371_1_3.transform;
+									go401_1_4.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go411_1_5  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go411_1_5.name        = go411_1_5.name.Replace("FatPoliceMan(Clone)", "police3");
-									go411_1_5.gameObject.transform.parent = go371_1_3.transform;
+									go411_1_5.gameObject.transform.parent = bpolice.transform;
 
 				            }else if(levelValue == 22){
 									// Stage 22 needs 13 kills in 480 s. Car_Green_1 is the only
@@ -2312,63 +2312,63 @@ public class GameHandle : MonoBehaviour {
 									GameObject go44_1         = GameObject.Find("Car_Green_1");
 									go44_1.SetActive(false);
 
-									GameObject go44            = GameObject.Find("GirlCharacter");
-			  						GameObject go45           = GameObject.Find("MaleCharacter");
-			                    	GameObject go46_1  = GameObject.Find("police");
+									GameObject bgirl            = GameObject.Find("GirlCharacter");
+			  						GameObject bmale           = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go44_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go44_4.name          = go44_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go44_4.gameObject.transform.parent = go44.transform;
+				                    go44_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go44_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go44_5.name          = go44_5.name.Replace("RedGirl(Clone)","girl2");
-									go44_5.gameObject.transform.parent = go44.transform;
+									go44_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go44_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go44_6.name          = go44_6.name.Replace("RedGirl(Clone)","girl3");
-									go44_6.gameObject.transform.parent = go44.transform;
+									go44_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go45_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go45_1.name          = go45_1.name.Replace("RedMale(Clone)", "male");
-									go45_1.gameObject.transform.parent = go45.transform;
+									go45_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go45_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go45_2.name          = go45_2.name.Replace("GreenMale(Clone)","male1");
-									go45_2.gameObject.transform.parent = go45.transform;
+									go45_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go45_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go45_3.name          = go45_3.name.Replace("GreenMale(Clone)","male3");
-									go45_3.gameObject.transform.parent = go45.transform;
+									go45_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go45_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go45_4.name          = go45_4.name.Replace("pizzaMale(Clone)", "male2");
-									go45_4.gameObject.transform.parent = go45.transform;
+									go45_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go45_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go45_4_1.name          = go45_4_1.name.Replace("pizzaMale(Clone)", "male4");
-									go45_4_1.gameObject.transform.parent = go45.transform;
+									go45_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go46  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go46.name        = go46.name.Replace("FatPoliceMan(Clone)", "police1");
-									go46.gameObject.transform.parent = go46_1.transform;
+									go46.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go47  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go47.name        = go47.name.Replace("FatPoliceMan(Clone)", "police2");
-									go47.gameObject.transform.parent = go46_1.transform;
+									go47.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go48  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go48.name        = go48.name.Replace("FatPoliceMan(Clone)", "police3");
-									go48.gameObject.transform.parent = go46_1.transform;
+									go48.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 23){
 									// Stage 23 needs 13 kills in 480 s. A second whiteGirl, named
@@ -2378,70 +2378,70 @@ public class GameHandle : MonoBehaviour {
 									GameObject go49_1         = GameObject.Find("Car_Green_1");
 									go49_1.SetActive(false);
 
-									GameObject go49     = GameObject.Find("GirlCharacter");
-			  						GameObject go50    = GameObject.Find("MaleCharacter");
-			                    	GameObject go51  = GameObject.Find("police");
+									GameObject bgirl     = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 				                    GameObject go52    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go52.name          = go52.name.Replace("whiteGirl(Clone)", "girl");
-				                    go52.gameObject.transform.parent = go49.transform;
+				                    go52.gameObject.transform.parent = bgirl.transform;
 
 				                    // This clone is named gir1, distinct from girl, girl2 and
 				                    // girl3. A lookup by name must use that exact spelling.
 				                    GameObject go53    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go53.name          = go53.name.Replace("whiteGirl(Clone)","gir1");
-									go53.gameObject.transform.parent = go49.transform;
+									go53.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go49_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go49_4.name          = go49_4.name.Replace("RedGirl(Clone)","girl2");
-									go49_4.gameObject.transform.parent = go49.transform;
+									go49_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go50_1    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go50_1.name          = go50_1.name.Replace("RedGirl(Clone)","girl3");
-									go50_1.gameObject.transform.parent = go49.transform;
+									go50_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go50_3    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go50_3.name          = go50_3.name.Replace("RedMale(Clone)", "male");
-									go50_3.gameObject.transform.parent = go50.transform;
+									go50_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go50_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go50_2.name          = go50_2.name.Replace("GreenMale(Clone)","male1");
-									go50_2.gameObject.transform.parent = go50.transform;
+									go50_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go51_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go51_3.name          = go51_3.name.Replace("GreenMale(Clone)","male3");
-									go51_3.gameObject.transform.parent = go50.transform;
+									go51_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go51_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go51_4.name          = go51_4.name.Replace("pizzaMale(Clone)", "male2");
-									go51_4.gameObject.transform.parent = go50.transform;
+									go51_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go51_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go51_4_1.name          = go51_4_1.name.Replace("pizzaMale(Clone)", "male4");
-									go51_4_1.gameObject.transform.parent = go50.transform;
+									go51_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go52_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go52_1.name        = go52_1.name.Replace("FatPoliceMan(Clone)", "police1");
-									go52_1.gameObject.transform.parent = go51.transform;
+									go52_1.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go53_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go53_1.name        = go53_1.name.Replace("FatPoliceMan(Clone)", "police2");
-									go53_1.gameObject.transform.parent = go51.transform;
+									go53_1.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go54_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go54_1.name        = go54_1.name.Replace("FatPoliceMan(Clone)", "police3");
-									go54_1.gameObject.transform.parent = go51.transform;
+									go54_1.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 24){
 									// Stage 24 needs 13 kills in 480 s, with the same setup as
@@ -2451,69 +2451,69 @@ public class GameHandle : MonoBehaviour {
 									GameObject go511         = GameObject.Find("Car_Green_1");
 									go511.SetActive(false);
 
-									GameObject go4= GameObject.Find("GirlCharacter");
-			  						GameObject go5    = GameObject.Find("MaleCharacter");
-			                    	GameObject go6  = GameObject.Find("police");
+									GameObject bgirl= GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go52_1    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go52_1.name          = go52_1.name.Replace("whiteGirl(Clone)", "girl");
-				                    go52_1.gameObject.transform.parent = go4.transform;
+				                    go52_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go52_2    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go52_2.name          = go52_2.name.Replace("whiteGirl(Clone)","gir1");
-									go52_2.gameObject.transform.parent = go4.transform;
+									go52_2.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go52_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go52_4.name          = go52_4.name.Replace("RedGirl(Clone)","girl2");
-									go52_4.gameObject.transform.parent = go4.transform;
+									go52_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go53_2    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go53_2.name          = go53_2.name.Replace("RedGirl(Clone)","girl3");
-									go53_2.gameObject.transform.parent = go4.transform;
+									go53_2.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go54    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go54.name          = go54.name.Replace("RedMale(Clone)", "male");
-									go54.gameObject.transform.parent = go5.transform;
+									go54.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go53_2_2    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go53_2_2.name          = go53_2_2.name.Replace("GreenMale(Clone)","male1");
-									go53_2_2.gameObject.transform.parent = go5.transform;
+									go53_2_2.gameObject.transform.parent = bmale.transform;
 
 									GameObject go54_3    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go54_3.name          = go54_3.name.Replace("GreenMale(Clone)","male3");
-									go54_3.gameObject.transform.parent = go5.transform;
+									go54_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go54_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go54_4.name          = go54_4.name.Replace("pizzaMale(Clone)", "male2");
-									go54_4.gameObject.transform.parent = go5.transform;
+									go54_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go55    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go55.name          = go55.name.Replace("pizzaMale(Clone)", "male4");
-									go55.gameObject.transform.parent = go5.transform;
+									go55.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go56  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go56.name        = go56.name.Replace("FatPoliceMan(Clone)", "police1");
-									go56.gameObject.transform.parent = go6.transform;
+									go56.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go57  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go57.name        = go57.name.Replace("FatPoliceMan(Clone)", "police2");
-									go57.gameObject.transform.parent = go6.transform;
+									go57.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go58  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go58.name        = go58.name.Replace("FatPoliceMan(Clone)", "police3");
-									go58.gameObject.transform.parent = go6.transform;
+									go58.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 25){
 									// Stage 25 needs 13 kills in 480 s, with the same setup as
@@ -2523,345 +2523,345 @@ public class GameHandle : MonoBehaviour {
 									GameObject go511_1         = GameObject.Find("Car_Green_1");
 									go511_1.SetActive(false);
 
-									GameObject go4_1 = GameObject.Find("GirlCharacter");
-			  						GameObject go5_1    = GameObject.Find("MaleCharacter");
-			                    	GameObject go6_1  = GameObject.Find("police");
+									GameObject bgirl = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go52_1_1    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go52_1_1.name          = go52_1_1.name.Replace("whiteGirl(Clone)", "girl");
-				                    go52_1_1.gameObject.transform.parent = go4_1.transform;
+				                    go52_1_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go52_1_2    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go52_1_2.name          = go52_1_2.name.Replace("whiteGirl(Clone)","gir1");
-									go52_1_2.gameObject.transform.parent = go4_1.transform;
+									go52_1_2.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go52_1_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go52_1_4.name          = go52_1_4.name.Replace("RedGirl(Clone)","girl2");
-									go52_1_4.gameObject.transform.parent = go4_1.transform;
+									go52_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go53_1_2    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go53_1_2.name          = go53_1_2.name.Replace("RedGirl(Clone)","girl3");
-									go53_1_2.gameObject.transform.parent = go4_1.transform;
+									go53_1_2.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go54_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go54_1.name          = go54_1.name.Replace("RedMale(Clone)", "male");
-									go54_1.gameObject.transform.parent = go5_1.transform;
+									go54_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go53_2_2_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go53_2_2_1.name          = go53_2_2_1.name.Replace("GreenMale(Clone)","male1");
-									go53_2_2_1.gameObject.transform.parent = go5_1.transform;
+									go53_2_2_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go54_3_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go54_3_1.name          = go54_3_1.name.Replace("GreenMale(Clone)","male3");
-									go54_3_1.gameObject.transform.parent = go5_1.transform;
+									go54_3_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go54_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go54_4_1.name          = go54_4_1.name.Replace("pizzaMale(Clone)", "male2");
-									go54_4_1.gameObject.transform.parent = go5_1.transform;
+									go54_4_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go55_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go55_1.name          = go55_1.name.Replace("pizzaMale(Clone)", "male4");
-									go55_1.gameObject.transform.parent = go5_1.transform;
+									go55_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go56_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go56_1.name        = go56_1.name.Replace("FatPoliceMan(Clone)", "police1");
-									go56_1.gameObject.transform.parent = go6_1.transform;
+									go56_1.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go57_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go57_1.name        = go57_1.name.Replace("FatPoliceMan(Clone)", "police2");
-									go57_1.gameObject.transform.parent = go6_1.transform;
+									go57_1.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go58_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go58_1.name        = go58_1.name.Replace("FatPoliceMan(Clone)", "police3");
-									go58_1.gameObject.transform.parent = go6_1.transform;
+									go58_1.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 26){
 									// Stage 26 needs 14 kills in 480 s. No vehicles are hidden
 									// from here on, and the characters are the stage 23 set.
 									LevelTarget = 14;
 									Timer.timer = 480f;
-									GameObject go57         = GameObject.Find("GirlCharacter");
-			  						GameObject go58    = GameObject.Find("MaleCharacter");
-			                    	GameObject go59  = GameObject.Find("police");
+									GameObject bgirl         = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go56_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go56_4.name          = go56_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go56_4.gameObject.transform.parent = go57.transform;
+				                    go56_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go57_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go57_4.name          = go57_4.name.Replace("whiteGirl(Clone)","gir1");
-									go57_4.gameObject.transform.parent = go57.transform;
+									go57_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go58_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go58_4.name          = go58_4.name.Replace("RedGirl(Clone)","girl2");
-									go58_4.gameObject.transform.parent = go57.transform;
+									go58_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go59_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go59_4.name          = go59_4.name.Replace("RedGirl(Clone)","girl3");
-									go59_4.gameObject.transform.parent = go57.transform;
+									go59_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go60    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go60.name          = go60.name.Replace("RedMale(Clone)", "male");
-									go60.gameObject.transform.parent = go58.transform;
+									go60.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go61    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go61.name          = go61.name.Replace("GreenMale(Clone)","male1");
-									go61.gameObject.transform.parent = go58.transform;
+									go61.gameObject.transform.parent = bmale.transform;
 
 									GameObject go62    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go62.name          = go62.name.Replace("GreenMale(Clone)","male3");
-									go62.gameObject.transform.parent = go58.transform;
+									go62.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go63    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go63.name          = go63.name.Replace("pizzaMale(Clone)", "male2");
-									go63.gameObject.transform.parent = go58.transform;
+									go63.gameObject.transform.parent = bmale.transform;
 
 									GameObject go64    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go64.name          = go64.name.Replace("pizzaMale(Clone)", "male4");
-									go64.gameObject.transform.parent = go58.transform;
+									go64.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go65  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go65.name        = go65.name.Replace("FatPoliceMan(Clone)", "police1");
-									go65.gameObject.transform.parent = go59.transform;
+									go65.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go66  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go66.name        = go66.name.Replace("FatPoliceMan(Clone)", "police2");
-									go66.gameObject.transform.parent = go59.transform;
+									go66.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go67  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go67.name        = go67.name.Replace("FatPoliceMan(Clone)", "police3");
-									go67.gameObject.transform.parent = go59.transform;
+									go67.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 27){
 									// Stage 27 needs 14 kills in 540 s, with the same characters
 									// and no hidden vehicles.
 									LevelTarget = 14;
 									Timer.timer = 540f;
-									GameObject go6_5         = GameObject.Find("GirlCharacter");
-			  						GameObject go7_4    = GameObject.Find("MaleCharacter");
-			                    	GameObject go8_5  = GameObject.Find("police");
+									GameObject bgirl         = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go6_5_1    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go6_5_1.name          = go6_5_1.name.Replace("whiteGirl(Clone)", "girl");
-				                    go6_5_1.gameObject.transform.parent = go6_5.transform;
+				                    go6_5_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go7_4_1    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go7_4_1.name          = go7_4_1.name.Replace("whiteGirl(Clone)","gir1");
-									go7_4_1.gameObject.transform.parent = go6_5.transform;
+									go7_4_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go8_5_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go8_5_4.name          = go8_5_4.name.Replace("RedGirl(Clone)","girl2");
-									go8_5_4.gameObject.transform.parent = go6_5.transform;
+									go8_5_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go9_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go9_6.name          = go9_6.name.Replace("RedGirl(Clone)","girl3");
-									go9_6.gameObject.transform.parent = go6_5.transform;
+									go9_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go10_4    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go10_4.name          = go10_4.name.Replace("RedMale(Clone)", "male");
-									go10_4.gameObject.transform.parent = go7_4.transform;
+									go10_4.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go11_4    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go11_4.name          = go11_4.name.Replace("GreenMale(Clone)","male1");
-									go11_4.gameObject.transform.parent = go7_4.transform;
+									go11_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go12_4    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go12_4.name          = go12_4.name.Replace("GreenMale(Clone)","male3");
-									go12_4.gameObject.transform.parent = go7_4.transform;
+									go12_4.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go13_4    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go13_4.name          = go13_4.name.Replace("pizzaMale(Clone)", "male2");
-									go13_4.gameObject.transform.parent = go7_4.transform;
+									go13_4.gameObject.transform.parent = bmale.transform;
 
 									GameObject go14_3    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go14_3.name          = go14_3.name.Replace("pizzaMale(Clone)", "male4");
-									go14_3.gameObject.transform.parent = go7_4.transform;
+									go14_3.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15_3  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go15_3.name        = go15_3.name.Replace("FatPoliceMan(Clone)", "police1");
-									go15_3.gameObject.transform.parent = go8_5.transform;
+									go15_3.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go16_3  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go16_3.name        = go16_3.name.Replace("FatPoliceMan(Clone)", "police2");
-									go16_3.gameObject.transform.parent = go8_5.transform;
+									go16_3.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go17_3  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go17_3.name        = go17_3.name.Replace("FatPoliceMan(Clone)", "police3");
-									go17_3.gameObject.transform.parent = go8_5.transform;
+									go17_3.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 28){
 									// Stage 28 needs 14 kills in 540 s, with the same setup as
 									// stage 27.
 									LevelTarget = 14;
 									Timer.timer = 540f;
-									GameObject go6_5_1_1         = GameObject.Find("GirlCharacter");
-			  						GameObject go7_4_1    = GameObject.Find("MaleCharacter");
-			                    	GameObject go8_5_1  = GameObject.Find("police");
+									GameObject bgirl         = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go6_5_1_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go6_5_1_1_4.name          = go6_5_1_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go6_5_1_1_4.gameObject.transform.parent = go6_5_1_1.transform;
+				                    go6_5_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go7_4_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go7_4_1_4.name          = go7_4_1_4.name.Replace("whiteGirl(Clone)","gir1");
-									go7_4_1_4.gameObject.transform.parent = go6_5_1_1.transform;
+									go7_4_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go8_5_1_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go8_5_1_4.name          = go8_5_1_4.name.Replace("RedGirl(Clone)","girl2");
-									go8_5_1_4.gameObject.transform.parent = go6_5_1_1.transform;
+									go8_5_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go9_6_1     = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go9_6_1.name          = go9_6_1.name.Replace("RedGirl(Clone)","girl3");
-									go9_6_1.gameObject.transform.parent = go6_5_1_1.transform;
+									go9_6_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go10_4_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go10_4_1.name          = go10_4_1.name.Replace("RedMale(Clone)", "male");
-									go10_4_1.gameObject.transform.parent = go7_4_1.transform;
+									go10_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go11_4_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go11_4_1.name          = go11_4_1.name.Replace("GreenMale(Clone)","male1");
-									go11_4_1.gameObject.transform.parent = go7_4_1.transform;
+									go11_4_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go12_4_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go12_4_1.name          = go12_4_1.name.Replace("GreenMale(Clone)","male3");
-									go12_4_1.gameObject.transform.parent = go7_4_1.transform;
+									go12_4_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go13_4_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go13_4_1.name          = go13_4_1.name.Replace("pizzaMale(Clone)", "male2");
-									go13_4_1.gameObject.transform.parent = go7_4_1.transform;
+									go13_4_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go14_3_1   = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go14_3_1.name          = go14_3_1.name.Replace("pizzaMale(Clone)", "male4");
-									go14_3_1.gameObject.transform.parent = go7_4_1.transform;
+									go14_3_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15_3_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go15_3_1.name        = go15_3_1.name.Replace("FatPoliceMan(Clone)", "police1");
-									go15_3_1.gameObject.transform.parent = go8_5_1.transform;
+									go15_3_1.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go16_3_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go16_3_1.name        = go16_3_1.name.Replace("FatPoliceMan(Clone)", "police2");
-									go16_3_1.gameObject.transform.parent = go8_5_1.transform;
+									go16_3_1.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go17_3_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go17_3_1.name        = go17_3_1.name.Replace("FatPoliceMan(Clone)", "police3");
-									go17_3_1.gameObject.transform.parent = go8_5_1.transform;
+									go17_3_1.gameObject.transform.parent = bpolice.transform;
 
 				    }else if(levelValue == 29){
 									// Stage 29 needs 14 kills in 540 s, with the same setup as
 									// stage 28.
 									LevelTarget = 14;
 									Timer.timer = 540f;
-									GameObject go6_5_1_1_1         = GameObject.Find("GirlCharacter");
-			  						GameObject go7_4_1_1    = GameObject.Find("MaleCharacter");
-			                    	GameObject go8_5_1_1  = GameObject.Find("police");
+									GameObject bgirl         = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go6_5_1_1_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go6_5_1_1_1_4.name          = go6_5_1_1_1_4.name.Replace("whiteGirl(Clone)", "girl");
-				                    go6_5_1_1_1_4.gameObject.transform.parent = go6_5_1_1_1.transform;
+				                    go6_5_1_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go7_4_1_1_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go7_4_1_1_4.name          = go7_4_1_1_4.name.Replace("whiteGirl(Clone)","gir1");
-									go7_4_1_1_4.gameObject.transform.parent = go6_5_1_1_1.transform;
+									go7_4_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go8_5_1_1_4    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go8_5_1_1_4.name          = go8_5_1_1_4.name.Replace("RedGirl(Clone)","girl2");
-									go8_5_1_1_4.gameObject.transform.parent = go6_5_1_1_1.transform;
+									go8_5_1_1_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go9_6_1_1     = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go9_6_1_1.name          = go9_6_1_1.name.Replace("RedGirl(Clone)","girl3");
-									go9_6_1_1.gameObject.transform.parent = go6_5_1_1_1.transform;
+									go9_6_1_1.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go10_4_1_1    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go10_4_1_1.name          = go10_4_1_1.name.Replace("RedMale(Clone)", "male");
-									go10_4_1_1.gameObject.transform.parent = go7_4_1_1.transform;
+									go10_4_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go11_4_1_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go11_4_1_1.name          = go11_4_1_1.name.Replace("GreenMale(Clone)","male1");
-									go11_4_1_1.gameObject.transform.parent = go7_4_1_1.transform;
+									go11_4_1_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go12_4_1_1    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go12_4_1_1.name          = go12_4_1_1.name.Replace("GreenMale(Clone)","male3");
-									go12_4_1_1.gameObject.transform.parent = go7_4_1_1.transform;
+									go12_4_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go13_4_1_1    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go13_4_1_1.name          = go13_4_1_1.name.Replace("pizzaMale(Clone)", "male2");
-									go13_4_1_1.gameObject.transform.parent = go7_4_1_1.transform;
+									go13_4_1_1.gameObject.transform.parent = bmale.transform;
 
 									GameObject go14_3_1_1=    (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go14_3_1_1.name          = go14_3_1_1.name.Replace("pizzaMale(Clone)", "male4");
-									go14_3_1_1.gameObject.transform.parent = go7_4_1_1.transform;
+									go14_3_1_1.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go15_3_1_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go15_3_1_1.name        = go15_3_1_1.name.Replace("FatPoliceMan(Clone)", "police1");
-									go15_3_1_1.gameObject.transform.parent = go8_5_1_1.transform;
+									go15_3_1_1.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go16_3_1_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go16_3_1_1.name        = go16_3_1_1.name.Replace("FatPoliceMan(Clone)", "police2");
-									go16_3_1_1.gameObject.transform.parent = go8_5_1_1.transform;
+									go16_3_1_1.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go17_3_1_1  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go17_3_1_1.name        = go17_3_1_1.name.Replace("FatPoliceMan(Clone)", "police3");
-									go17_3_1_1.gameObject.transform.parent = go8_5_1_1.transform;
+									go17_3_1_1.gameObject.transform.parent = bpolice.transform;
 
 		    }else if(levelValue == 30){
 									// Stage 30 needs 15 kills in 600 s. It is the highest stage
@@ -2869,69 +2869,69 @@ public class GameHandle : MonoBehaviour {
 									// stages 26 to 29.
 									LevelTarget = 15;
 									Timer.timer = 600f;
-									GameObject go70         = GameObject.Find("GirlCharacter");
-			  						GameObject go70_1    = GameObject.Find("MaleCharacter");
-			                    	GameObject go70_2  = GameObject.Find("police");
+									GameObject bgirl         = GameObject.Find("GirlCharacter");
+			  						GameObject bmale    = GameObject.Find("MaleCharacter");
+			                    	GameObject bpolice  = GameObject.Find("police");
 
 				                    GameObject go70_3    = (GameObject)Instantiate(Resources.Load("whiteGirl"), CarPoint0,
 				                   			transform.rotation);
 				                    go70_3.name          = go70_3.name.Replace("whiteGirl(Clone)", "girl");
-				                    go70_3.gameObject.transform.parent = go70.transform;
+				                    go70_3.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go70_4    = (GameObject)Instantiate(Resources.Load("whiteGirl"),CarPoint8,
 				                    		transform.rotation);
 				                    go70_4.name          = go70_4.name.Replace("whiteGirl(Clone)","gir1");
-									go70_4.gameObject.transform.parent = go70.transform;
+									go70_4.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go70_5    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint3,
 				                    		transform.rotation);
 				                    go70_5.name          = go70_5.name.Replace("RedGirl(Clone)","girl2");
-									go70_5.gameObject.transform.parent = go70.transform;
+									go70_5.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go70_6    = (GameObject)Instantiate(Resources.Load("RedGirl"),CarPoint7,
 				                    		transform.rotation);
 				                    go70_6.name          = go70_6.name.Replace("RedGirl(Clone)","girl3");
-									go70_6.gameObject.transform.parent = go70.transform;
+									go70_6.gameObject.transform.parent = bgirl.transform;
 
 				                    GameObject go70_7    = (GameObject)Instantiate(Resources.Load("RedMale"), CarPoint1,
 				                    		transform.rotation);
 				                    go70_7.name          = go70_7.name.Replace("RedMale(Clone)", "male");
-									go70_7.gameObject.transform.parent = go70_1.transform;
+									go70_7.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go70_8    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint4,
 				                    		transform.rotation);
 				                    go70_8.name          = go70_8.name.Replace("GreenMale(Clone)","male1");
-									go70_8.gameObject.transform.parent = go70_1.transform;
+									go70_8.gameObject.transform.parent = bmale.transform;
 
 									GameObject go70_9    = (GameObject)Instantiate(Resources.Load("GreenMale"), CarPoint8,
 				                    		transform.rotation);
 				                    go70_9.name          = go70_9.name.Replace("GreenMale(Clone)","male3");
-									go70_9.gameObject.transform.parent = go70_1.transform;
+									go70_9.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go71   = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint5,
 				                    		transform.rotation);
 				                    go71.name          = go71.name.Replace("pizzaMale(Clone)", "male2");
-									go71.gameObject.transform.parent = go70_1.transform;
+									go71.gameObject.transform.parent = bmale.transform;
 
 									GameObject go72    = (GameObject)Instantiate(Resources.Load("pizzaMale"), CarPoint2,
 				                    		transform.rotation);
 				                    go72.name          = go72.name.Replace("pizzaMale(Clone)", "male4");
-									go72.gameObject.transform.parent = go70_1.transform;
+									go72.gameObject.transform.parent = bmale.transform;
 
 				                    GameObject go73  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint2,
 				                    		transform.rotation);
 				                    go73.name        = go73.name.Replace("FatPoliceMan(Clone)", "police1");
-									go73.gameObject.transform.parent = go70_2.transform;
+									go73.gameObject.transform.parent = bpolice.transform;
 
 									GameObject go74  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint9,
 				                    		transform.rotation);
 				                    go74.name        = go74.name.Replace("FatPoliceMan(Clone)", "police2");
-									go74.gameObject.transform.parent = go70_2.transform;
+									go74.gameObject.transform.parent = bpolice.transform;
 
 				                    GameObject go75  = (GameObject)Instantiate(Resources.Load("FatPoliceMan"), CarPoint6,
 				                    		transform.rotation);
 				                    go75.name        = go75.name.Replace("FatPoliceMan(Clone)", "police3");
-									go75.gameObject.transform.parent = go70_2.transform;
+									go75.gameObject.transform.parent = bpolice.transform;
 
 		    }
 

@@ -138,8 +138,8 @@ string girlname;
 			ww.enabled=false;
 							Destroy(go2.GetComponent<CapsuleCollider>(),1.0f);
 			// Money spawns 0.1 units above the victim so it does not start inside the ground.
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 3.0f);
 				
 				
@@ -193,8 +193,8 @@ string girlname;
 
 			ww.enabled=false;
 							Destroy(go2.GetComponent<CapsuleCollider>(),1.0f);
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 3.0f);
 		
 			}
@@ -243,8 +243,8 @@ string girlname;
 
 			ww.enabled=false;
 							Destroy(go2.GetComponent<CapsuleCollider>(),1.0f);
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 3.0f);
 		
 			}
@@ -283,8 +283,8 @@ string girlname;
 							// Destroy is deferred to the end of the frame, so the object's
 							// position and components can still be read below in the same call.
 							Destroy(col.gameObject);
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 			 go2.GetComponent<Collider>().enabled = false;
             go2.GetComponent<CapsuleCollider>().enabled = false;
 				

@@ -79,8 +79,8 @@ public class GirlFightControl : MonoBehaviour {
 				// Removing the collider stops later hits from counting this kill again.
 				Destroy(GetComponent<CapsuleCollider>());
 				GameHandle.KILL_TARGET++;
-				Vector3 p2 = new Vector3 (this.transform.position.x, this.transform.position.y + 0.1f, this.transform.position.z); 
-				GameObject money1 = Instantiate(money, p2, Quaternion.identity) as GameObject;
+				Vector3 moneyvec = new Vector3 (this.transform.position.x, this.transform.position.y + 0.1f, this.transform.position.z); 
+				Instantiate(money, moneyvec, Quaternion.identity);
 				Destroy(this.gameObject,3.0f);
 				
 			}

@@ -92,7 +92,7 @@ public class MaleFightControl : MonoBehaviour {
 					GameHandle.KILL_TARGET ++;
 					
 					Vector3 currentPosition = new Vector3(transform.position.x,transform.position.y+0.1f,transform.position.z); 
-					GameObject go2 = Instantiate(money, currentPosition, Quaternion.identity) as GameObject;
+					Instantiate(money, currentPosition, Quaternion.identity);
 					
 					// Leaves the body for 3 s so the death animation can play.
 					Destroy(gameObject,3);

@@ -92,7 +92,7 @@ public class PlayerHandsControl : MonoBehaviour
                 GameHandle.KILL_TARGET++;
                 // The money drop sits 0.1 above the character position.
                 Vector3 pos = new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-                GameObject blo = Instantiate(money, pos, Quaternion.identity) as GameObject;
+                Instantiate(money, pos, Quaternion.identity);
                 Destroy(col.gameObject, 2);
             }
         }
@@ -127,7 +127,7 @@ public class PlayerHandsControl : MonoBehaviour
                 Destroy(malename.GetComponent<CapsuleCollider>());
                 GameHandle.KILL_TARGET++;
                 Vector3 pos = new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-                GameObject blo = Instantiate(money, pos, Quaternion.identity) as GameObject;
+                Instantiate(money, pos, Quaternion.identity);
                 Destroy(col.gameObject, 2);
             }
         }
@@ -166,7 +166,7 @@ public class PlayerHandsControl : MonoBehaviour
                 Destroy(malename.GetComponent<CapsuleCollider>());
                 GameHandle.KILL_TARGET++;
                 Vector3 pos = new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-                GameObject blo = Instantiate(money, pos, Quaternion.identity) as GameObject;
+                Instantiate(money, pos, Quaternion.identity);
                 Destroy(col.gameObject, 2);
             }
         }
@@ -190,7 +190,7 @@ public class PlayerHandsControl : MonoBehaviour
                 col.GetComponent<Animation>().Play("death");
                 col.gameObject.GetComponent<Rigidbody>().useGravity = false;
                 Vector3 pos = new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-                GameObject blo = Instantiate(money, pos, Quaternion.identity) as GameObject;
+                Instantiate(money, pos, Quaternion.identity);
                 malename.GetComponent<Collider>().enabled = false;
                 malename.GetComponent<CapsuleCollider>().enabled = false;
                 GameHandle.KILL_TARGET++;

@@ -98,7 +98,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 				GameHandle.KILL_TARGET +=1;
 				// Money spawns 0.1 above the victim's position, at the victim's x and z.
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
-				GameObject moneymale = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
+				Instantiate(money,moneyvec,Quaternion.identity);
 				Destroy(col.gameObject,3f);
 			}			
 			
@@ -136,7 +136,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 				GameHandle.KILL_TARGET +=1;
 				Destroy(pizza.GetComponent<CapsuleCollider>());
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
-				GameObject moneymale = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
+				Instantiate(money,moneyvec,Quaternion.identity);
 				Destroy(col.gameObject,3f);
 			}			
 			
@@ -174,7 +174,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 				Destroy(girl.GetComponent<CapsuleCollider>());
 				GameHandle.KILL_TARGET +=1;
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
-				GameObject moneygirl = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
+				Instantiate(money,moneyvec,Quaternion.identity);
 				Destroy(col.gameObject,3f);
 			}			
 			
@@ -202,7 +202,7 @@ public class PlayerLeftFootDamage : MonoBehaviour {
 				col.GetComponent<Animation>().Play("death");
 				col.gameObject.GetComponent<Rigidbody>().useGravity=false;
 				Vector3 moneyvec = new Vector3(col.gameObject.transform.position.x,col.gameObject.transform.position.y+0.1f,col.gameObject.transform.position.z);
-				GameObject moneygirl = Instantiate(money,moneyvec,Quaternion.identity) as GameObject;
+				Instantiate(money,moneyvec,Quaternion.identity);
 				police.GetComponent<Collider>().enabled=false;
 				police.GetComponent<CapsuleCollider>().enabled=false;
 				GameHandle.KILL_TARGET +=1;

@@ -130,8 +130,8 @@ public class RPGbulletDestroy : MonoBehaviour {
 
 
 			ww.enabled=false;
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 5.0f);
 				
 				
@@ -184,8 +184,8 @@ public class RPGbulletDestroy : MonoBehaviour {
 
 
 			ww.enabled=false;
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 5.0f);
 			}
 			
@@ -235,8 +235,8 @@ public class RPGbulletDestroy : MonoBehaviour {
 
 
 			ww.enabled=false;
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 		Destroy(col.gameObject, 5.0f);
 			}
 			
@@ -277,8 +277,8 @@ public class RPGbulletDestroy : MonoBehaviour {
 				      gfg.InAirAnim();
 				
 							Destroy(col.gameObject, 5.0f);
-			Vector3 gomt=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
-			GameObject  moneyput = Instantiate(money,gomt , Quaternion.identity) as GameObject;
+			Vector3 moneyvec=new Vector3(col.gameObject.transform.position.x, col.gameObject.transform.position.y + 0.1f, col.gameObject.transform.position.z);
+			Instantiate(money, moneyvec, Quaternion.identity);
 			 go2.GetComponent<Collider>().enabled = false;
 				
 			}
